@@ -258,7 +258,8 @@ namespace BraveRix
             }
             catch // 数据接收错误
             {
-                OnDisconnected(4);
+                // Close() clears isConnected before it aborts this thread: that abort is no error.
+                if (isConnected) { OnDisconnected(4); }
             }
         }
 

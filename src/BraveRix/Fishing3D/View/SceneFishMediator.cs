@@ -191,7 +191,7 @@ namespace BraveRix.Fishing3D.View
         #region Cmd
         void OnServerMessage(NetCmdPack cmdPack)
         {
-            switch (cmdPack.msgID)
+            switch ((NetMsgType)cmdPack.msgID)
             {
                 case NetMsgType.ID_GAME_MSG_SelectDeskAck:
                     {

@@ -69,7 +69,7 @@ namespace BraveRix.Fishing3D.View
                         // The server message body must be a NetCmdPack or this cast throws.
                         NetCmdPack cmdPack = (NetCmdPack)data;
 
-                        switch (cmdPack.msgID)
+                        switch ((NetMsgType)cmdPack.msgID)
                         {
                             //房间设置
                             case NetMsgType.ID_GAME_MSG_RoomSetting:
