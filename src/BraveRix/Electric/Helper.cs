@@ -391,7 +391,7 @@ namespace BraveRix.Electric
             {
                 // One table per listener is reused for every beat, and its fields are overwritten
                 // each call. Lua must copy any values it wants to keep.
-                LuaTable luaBeatData = Utility.CreateLuaTable();
+                LuaTable luaBeatData = LuaFramework.Utility.CreateLuaTable();
                 Action<Beat> onBeatAction = new Action<Beat>((Beat beat) => {
                     luaBeatData["length"] = beat.length;
                     luaBeatData["bpm"] = beat.bpm;
@@ -407,7 +407,7 @@ namespace BraveRix.Electric
             if (onSet != null)
             {
                 // Same reuse as the beat table. type is passed as the enum's integer value.
-                LuaTable luaOnsetData = Utility.CreateLuaTable();
+                LuaTable luaOnsetData = LuaFramework.Utility.CreateLuaTable();
                 Action<OnsetType, Onset> onSetAction = new Action<OnsetType, Onset>((OnsetType type, Onset onset) => {
                     luaOnsetData["index"] = onset.index;
                     luaOnsetData["strength"] = onset.strength;

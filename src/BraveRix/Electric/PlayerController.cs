@@ -512,7 +512,7 @@ namespace BraveRix.Electric
 
             // The end hook runs 1.5 s after the music has faded out and stopped.
             MusicController.Stop(
-            onSuccess: () =>
+            actionOnDone: () =>
             {
                 DOVirtual.DelayedCall(1.5f, () =>
                 {
@@ -522,7 +522,7 @@ namespace BraveRix.Electric
                     }
                 });
             }
-            , fadeOut: true, delay: timeDelayDie);
+            , pitch: true, fadeTime: timeDelayDie);
 
             isStart = false;
             isCanTouch = false;

@@ -1,0 +1,22 @@
+namespace BraveRix.Electric.MidiCS.Events {
+    /// <summary>
+    /// The type byte that follows 0xFF in a meta event.
+    /// </summary>
+    public enum MetaEventType : byte {
+        SequenceNumber = 0x00,
+        Text = 0x01,
+        CopyrightNotice = 0x02,
+        TrackName = 0x03,
+        InstrumentName = 0x04,
+        Lyric = 0x05,
+        Marker = 0x06,
+        CuePoint = 0x07,
+        ChannelPrefix = 0x20,
+        EndOfTrack = 0x2F,
+        Tempo = 0x51,
+        SmpteOffset = 0x54,
+        TimeSignature = 0x58,
+        KeySignature = 0x59,
+        SequencerSpecific = 0x7F
+    }
+}
