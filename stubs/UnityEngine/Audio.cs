@@ -1,0 +1,70 @@
+// Stand-in for Unity's audio: clips and sources as data holders; a playing source runs on the frame clock, no sound.
+namespace UnityEngine
+{
+    public enum AudioType { UNKNOWN = 0, ACC = 1, AIFF = 2, IT = 10, MOD = 12, MPEG = 13, OGGVORBIS = 14, S3M = 17, WAV = 20, XM = 21, XMA = 22, VAG = 23, AUDIOQUEUE = 24 }
+    public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
+
+    public sealed partial class AudioClip : Object
+    {
+        public int samples { get; internal set; }
+        public int channels { get; internal set; } = 1;
+        public int frequency { get; internal set; } = 44100;
+        public float length { get { return frequency > 0 ? (float)samples / frequency : 0f; } }
+        public AudioDataLoadState loadState { get; internal set; } = AudioDataLoadState.Loaded;
+
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency };
+        }
+    }
+
+    public sealed class AudioSource : Behaviour
+    {
+        float m_StartTime;
+        float m_PausedAt = -1f;
+        bool m_Playing;
+
+        public AudioClip clip;
+        public float volume = 1f;
+        public float pitch = 1f;
+        public bool loop;
+        public bool mute;
+        public bool playOnAwake = true;
+        public float spatialBlend;
+        public int priority = 128;
+
+        float Elapsed { get { return ((m_PausedAt >= 0f ? m_PausedAt : Time.unscaledTime) - m_StartTime) * Mathf.Abs(pitch); } }
+
+        public bool isPlaying
+        {
+            get { return m_Playing && m_PausedAt < 0f && (loop || clip == null || Elapsed < clip.length); }
+        }
+        public float time
+        {
+            get { return m_Playing && clip != null && clip.length > 0f ? (loop ? Elapsed % clip.length : Mathf.Min(Elapsed, clip.length)) : 0f; }
+            set { m_StartTime = (m_PausedAt >= 0f ? m_PausedAt : Time.unscaledTime) - value / Mathf.Max(Mathf.Abs(pitch), 1E-4f); }
+        }
+
+        public void Play() { m_Playing = true; m_PausedAt = -1f; m_StartTime = Time.unscaledTime; }
+        public void Play(ulong delay) { Play(); }
+        public void PlayDelayed(float delay) { Play(); m_StartTime += delay; }
+        public void Stop() { m_Playing = false; m_PausedAt = -1f; }
+        public void Pause() { if (m_Playing && m_PausedAt < 0f) m_PausedAt = Time.unscaledTime; }
+        public void UnPause()
+        {
+            if (m_PausedAt < 0f) return;
+            m_StartTime += Time.unscaledTime - m_PausedAt;
+            m_PausedAt = -1f;
+        }
+        public void PlayOneShot(AudioClip clip) { }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { }
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
+    }
+
+    public sealed class AudioListener : Behaviour
+    {
+        public static float volume { get; set; } = 1f;
+        public static bool pause { get; set; }
+    }
+}

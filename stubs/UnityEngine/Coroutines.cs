@@ -1,0 +1,93 @@
+// Stand-in for Unity's yield instructions: Coroutine, WaitForSeconds, WaitForEndOfFrame, AsyncOperation...
+using System;
+using System.Collections;
+
+namespace UnityEngine
+{
+    public class YieldInstruction { }
+
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal MonoBehaviour m_Owner;
+        internal IEnumerator m_Routine;
+        internal string m_MethodName;
+        internal object m_Wait;
+        internal int m_WaitFrame;
+        internal float m_WaitUntil;
+        internal bool m_Done;
+        internal Coroutine() { }
+    }
+
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal float m_Seconds;
+        public WaitForSeconds(float seconds) { m_Seconds = seconds; }
+    }
+
+    public sealed class WaitForEndOfFrame : YieldInstruction { }
+
+    public sealed class WaitForFixedUpdate : YieldInstruction { }
+
+    public abstract class CustomYieldInstruction : IEnumerator
+    {
+        public abstract bool keepWaiting { get; }
+        public object Current { get { return null; } }
+        public bool MoveNext() { return keepWaiting; }
+        public virtual void Reset() { }
+    }
+
+    public class WaitForSecondsRealtime : CustomYieldInstruction
+    {
+        float m_WaitUntil;
+        public WaitForSecondsRealtime(float time) { waitTime = time; m_WaitUntil = Time.realtimeSinceStartup + time; }
+        public float waitTime { get; set; }
+        public override bool keepWaiting { get { return Time.realtimeSinceStartup < m_WaitUntil; } }
+    }
+
+    public sealed class WaitUntil : CustomYieldInstruction
+    {
+        readonly Func<bool> m_Predicate;
+        public WaitUntil(Func<bool> predicate) { m_Predicate = predicate; }
+        public override bool keepWaiting { get { return !m_Predicate(); } }
+    }
+
+    public sealed class WaitWhile : CustomYieldInstruction
+    {
+        readonly Func<bool> m_Predicate;
+        public WaitWhile(Func<bool> predicate) { m_Predicate = predicate; }
+        public override bool keepWaiting { get { return m_Predicate(); } }
+    }
+
+    // Base of the engine's asynchronous operations (engine-io's loaders subclass it): a subclass reports
+    // progress with SetProgress and finishes with SetDone; the engine polls it every frame through Poll.
+    public class AsyncOperation : YieldInstruction
+    {
+        bool m_Done;
+        float m_Progress;
+        Action<AsyncOperation> m_Completed;
+
+        public AsyncOperation() { EngineHost.RegisterOperation(this); }
+
+        public bool isDone { get { if (!m_Done) Poll(); return m_Done; } }
+        public float progress { get { if (!m_Done) Poll(); return m_Done ? 1f : m_Progress; } }
+        public bool allowSceneActivation { get; set; } = true;
+        public int priority { get; set; }
+
+        public event Action<AsyncOperation> completed
+        {
+            add { if (m_Done) value(this); else m_Completed += value; }
+            remove { m_Completed -= value; }
+        }
+
+        protected internal virtual void Poll() { }
+        protected internal void SetProgress(float value) { m_Progress = value; }
+        protected internal void SetDone()
+        {
+            if (m_Done) return;
+            m_Done = true;
+            Action<AsyncOperation> handlers = m_Completed;
+            m_Completed = null;
+            if (handlers != null) handlers(this);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for UnityEngine.ScriptableObject: a data asset; CreateInstance sends Awake and OnEnable.
+using System;
+
+namespace UnityEngine
+{
+    public class ScriptableObject : Object
+    {
+        public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
+        public static ScriptableObject CreateInstance(Type type)
+        {
+            var so = (ScriptableObject)Activator.CreateInstance(type, true);
+            EngineHost.Call(so, "Awake");
+            EngineHost.Call(so, "OnEnable");
+            return so;
+        }
+
+        internal override void DestroyNow()
+        {
+            EngineHost.Call(this, "OnDisable");
+            EngineHost.Call(this, "OnDestroy");
+            base.DestroyNow();
+        }
+    }
+}
