@@ -58,8 +58,10 @@ namespace UnityEngine
         public override bool keepWaiting { get { return m_Predicate(); } }
     }
 
-    // Base of the engine's asynchronous operations (engine-io's loaders subclass it): a subclass reports
-    // progress with SetProgress and finishes with SetDone; the engine polls it every frame through Poll.
+    // Base of the engine's asynchronous operations (engine-io's loaders subclass it): a subclass either
+    // overrides isDone/progress, or reports with SetProgress and finishes with SetDone (on the main thread,
+    // e.g. from Poll, which the engine calls every frame). completed is raised by SetDone or, for an
+    // overridden isDone, when the engine first sees it done.
     public class AsyncOperation : YieldInstruction
     {
         bool m_Done;
@@ -68,8 +70,8 @@ namespace UnityEngine
 
         public AsyncOperation() { EngineHost.RegisterOperation(this); }
 
-        public bool isDone { get { if (!m_Done) Poll(); return m_Done; } }
-        public float progress { get { if (!m_Done) Poll(); return m_Done ? 1f : m_Progress; } }
+        public virtual bool isDone { get { if (!m_Done) Poll(); return m_Done; } }
+        public virtual float progress { get { if (!m_Done) Poll(); return m_Done ? 1f : m_Progress; } }
         public bool allowSceneActivation { get; set; } = true;
         public int priority { get; set; }
 

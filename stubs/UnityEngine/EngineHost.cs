@@ -127,6 +127,7 @@ namespace UnityEngine
             {
                 if (!op.isDone) continue;
                 lock (s_Operations) s_Operations.Remove(op);
+                op.SetDone();
             }
         }
 

@@ -16,6 +16,8 @@ namespace UnityEngine
             (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), Env("BRAVERIX_PLATFORM") ?? "Android", true);
         public static int ScreenWidth { get; set; } = int.Parse(Env("BRAVERIX_SCREEN_WIDTH") ?? "1280");
         public static int ScreenHeight { get; set; } = int.Parse(Env("BRAVERIX_SCREEN_HEIGHT") ?? "720");
+        // The port of the web stand-in (stubs/Servers).
+        public static int WebPort { get; set; } = int.Parse(Env("BRAVERIX_WEB_PORT") ?? "8480");
         // Host map for URLs and sockets: "host[:port]=127.0.0.1:port,...".
         public static Dictionary<string, string> Hosts { get; set; } = ParseHosts(Env("BRAVERIX_HOSTS"));
 
