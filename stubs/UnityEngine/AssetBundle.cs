@@ -38,11 +38,6 @@ namespace UnityEngine
             return Open(binary, "memory");
         }
 
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary)
-        {
-            return new AssetBundleCreateRequest(LoadFromMemory(binary));
-        }
-
         public static void UnloadAllAssetBundles(bool unloadAllObjects)
         {
             foreach (AssetBundle bundle in s_Loaded.Values.ToList()) bundle.Unload(unloadAllObjects);
@@ -115,7 +110,6 @@ namespace UnityEngine
             return Resources.Load(name, type);
         }
 
-        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
         public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
         public Object LoadAsset(string name, Type type)
         {
@@ -128,7 +122,6 @@ namespace UnityEngine
             return key == null ? null : AssetFiles.Fit(LoadEntry(key), type);
         }
 
-        public AssetBundleRequest LoadAssetAsync(string name) { return LoadAssetAsync(name, typeof(Object)); }
         public AssetBundleRequest LoadAssetAsync<T>(string name) { return LoadAssetAsync(name, typeof(T)); }
         public AssetBundleRequest LoadAssetAsync(string name, Type type)
         {

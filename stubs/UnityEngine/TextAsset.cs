@@ -7,7 +7,6 @@ namespace UnityEngine
     {
         byte[] m_Bytes;
 
-        public TextAsset() : this(string.Empty) { }
         public TextAsset(string text) { m_Bytes = Encoding.UTF8.GetBytes(text ?? string.Empty); }
         internal TextAsset(string name, byte[] bytes) { this.name = name; m_Bytes = bytes; }
 
@@ -22,7 +21,5 @@ namespace UnityEngine
                 return Encoding.UTF8.GetString(m_Bytes, skip, m_Bytes.Length - skip);
             }
         }
-
-        public override string ToString() { return text; }
     }
 }

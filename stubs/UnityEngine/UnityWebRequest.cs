@@ -15,17 +15,18 @@ namespace UnityEngine.Networking
         // requests between frames.
         bool m_WorkerDone;
         string m_WorkerError;
-        long m_WorkerCode, m_Received, m_Length = -1;
+        long m_Received, m_Length = -1;
         int m_SeenFrame = -1;
         bool m_Done, m_Sent;
         string m_Error;
-        long m_Code;
         float m_Progress;
+
+        readonly string m_Method;
 
         public UnityWebRequest(string url, string method)
         {
             this.url = url;
-            this.method = method;
+            m_Method = method;
         }
 
         public static UnityWebRequest Get(string uri)
@@ -34,16 +35,12 @@ namespace UnityEngine.Networking
         }
 
         public string url { get; set; }
-        public string method { get; set; }
         public DownloadHandler downloadHandler { get; set; }
         public bool disposeDownloadHandlerOnDispose { get; set; } = true;
         public bool disposeUploadHandlerOnDispose { get; set; } = true;
 
         public bool isDone { get { Publish(); return m_Done; } }
         public string error { get { Publish(); return m_Error; } }
-        public long responseCode { get { Publish(); return m_Code; } }
-        public bool isHttpError { get { Publish(); return m_Code >= 400; } }
-        public bool isNetworkError { get { Publish(); return m_Error != null && m_Code < 400; } }
         public float downloadProgress { get { Publish(); return m_Progress; } }
 
         public UnityWebRequestAsyncOperation SendWebRequest()
@@ -52,7 +49,7 @@ namespace UnityEngine.Networking
             m_Sent = true;
             m_SeenFrame = Time.frameCount;
             DownloadHandler handler = downloadHandler;
-            string target = Settings.MapUrl(url), verb = method;
+            string target = Settings.MapUrl(url), verb = m_Method;
             ThreadPool.QueueUserWorkItem(state => Fetch(target, verb, handler));
             return new UnityWebRequestAsyncOperation(this);
         }
@@ -68,7 +65,6 @@ namespace UnityEngine.Networking
                 if (!m_WorkerDone) return;
                 m_Done = true;
                 m_Error = m_WorkerError;
-                m_Code = m_WorkerCode;
                 m_Progress = 1f;
             }
         }
@@ -120,7 +116,6 @@ namespace UnityEngine.Networking
             lock (m_Lock)
             {
                 m_WorkerError = error;
-                m_WorkerCode = code;
                 m_WorkerDone = true;
             }
         }
@@ -159,7 +154,6 @@ namespace UnityEngine.Networking
 
         public byte[] data { get { return m_Data; } }
         public string text { get { byte[] d = m_Data; return d == null ? null : Encoding.UTF8.GetString(d); } }
-        public bool isDone { get { return m_Data != null; } }
 
         public virtual void Dispose() { m_Data = null; }
     }

@@ -6,7 +6,7 @@ using UnityEngine.Networking;
 
 namespace UnityEngine
 {
-    public class WWW : CustomYieldInstruction, IDisposable
+    public class WWW : CustomYieldInstruction
     {
         readonly UnityWebRequest m_Request;
 
@@ -18,12 +18,9 @@ namespace UnityEngine
 
         public string url { get { return m_Request.url; } }
         public bool isDone { get { return m_Request.isDone; } }
-        public float progress { get { return m_Request.downloadProgress; } }
         public string error { get { return m_Request.error; } }
         public string text { get { return isDone ? m_Request.downloadHandler.text ?? string.Empty : string.Empty; } }
         public override bool keepWaiting { get { return !isDone; } }
-
-        public void Dispose() { m_Request.Dispose(); }
 
         // UTF-8 bytes; letters, digits and "-_." stay, a space becomes "+", the rest "%xx".
         public static string EscapeURL(string s)
