@@ -59,10 +59,7 @@ namespace LuaFramework
         /// </summary>
         public void Validation(string baseUrl, string gameName, int gameID, long filterWaitingUpdateSize = 1024 * 1024, int progressCount = 8)
         {
-            // Within this class this call resolves to the same overload with the same arguments,
-            // so it recurses until the stack overflows unless a better-matching overload exists in
-            // the base class.
-            Validation(baseUrl, gameName, gameID, filterWaitingUpdateSize, progressCount);
+            base.Validation(baseUrl, gameName, filterWaitingUpdateSize, progressCount);
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace BraveRix.Controller
                     Debug.LogFormat("[INFO] OnFatalError, GameName: {0}.", vo.gameInfo.gameName);
                     // A fatal error restarts validation with the same arguments, the same 1 MB and
                     // 8 values as the first call.
-                    rm.Validation(vo.baseUrl, vo.gameInfo.gameName, 1024 * 1024, 8);
+                    ((AssetBundleValidationOperation)rm).Validation(vo.baseUrl, vo.gameInfo.gameName, 1024 * 1024, 8);
                 };
 
                 rm.OnDownloadStart = (size) => {
@@ -113,7 +113,7 @@ namespace BraveRix.Controller
                 };
             }
 
-            rm.Validation(vo.baseUrl, vo.gameInfo.gameName, 1024 * 1024, 8);
+            ((AssetBundleValidationOperation)rm).Validation(vo.baseUrl, vo.gameInfo.gameName, 1024 * 1024, 8);
         }
     }
 }
