@@ -7,7 +7,7 @@ namespace UnityEngine
     {
         public static bool isDebugBuild { get { return true; } }
 
-        public static void Log(object message) { EngineHost.WriteLog("Log: " + message); }
+        public static void Log(object message) { EngineHost.WriteLog("Log: " + (message ?? "Null")); }
         public static void Log(object message, Object context) { Log(message); }
         public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogFormat(Object context, string format, params object[] args) { Log(string.Format(format, args)); }

@@ -16,7 +16,7 @@ namespace UnityEngine
         static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         static readonly List<AsyncOperation> s_Operations = new List<AsyncOperation>();
         static readonly List<string> s_Log = new List<string>();
-        static readonly Dictionary<string, MethodInfo> s_Methods = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string), MethodInfo> s_Methods = new Dictionary<(Type, string), MethodInfo>();
 
         public static bool QuitRequested { get; internal set; }
         // Every Debug line as "Log: ...", "Warning: ...", "Error: ...", "Exception: ...".
@@ -142,7 +142,7 @@ namespace UnityEngine
 
         static MethodInfo FindMethod(Type type, string name, int args)
         {
-            string key = type.AssemblyQualifiedName + ":" + name + ":" + args;
+            var key = (type, args == 0 ? name : name + "/" + args);
             MethodInfo m;
             lock (s_Methods)
             {

@@ -86,6 +86,7 @@ namespace UnityEngine
             try { c = (Component)Activator.CreateInstance(type, true); }
             finally { s_Creating = saved; }
             c.m_GameObject = this;
+            if (c is MonoBehaviour) InitSerializedFields(c);
             m_Components.Add(c);
             if (!m_IsAsset && c is MonoBehaviour) EngineHost.RegisterBehaviour((MonoBehaviour)c);
             return c;

@@ -210,6 +210,25 @@ namespace UnityEngine
             }
         }
 
+        // As Unity's serializer does for a new script object: serialized fields are never null (strings
+        // are "", arrays and lists empty, [Serializable] classes a fresh instance).
+        internal static void InitSerializedFields(object obj)
+        {
+            for (Type t = obj.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    Type ft = f.FieldType;
+                    if (f.IsNotSerialized || f.IsInitOnly || ft.IsValueType || typeof(Object).IsAssignableFrom(ft) || !IsSerializable(ft)) continue;
+                    if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false) || f.GetValue(obj) != null) continue;
+                    if (ft == typeof(string)) f.SetValue(obj, "");
+                    else if (ft.IsArray) f.SetValue(obj, Array.CreateInstance(ft.GetElementType(), 0));
+                    else if (ft.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+                        f.SetValue(obj, Activator.CreateInstance(ft, true));
+                }
+            }
+        }
+
         static bool IsSerializable(Type type)
         {
             if (type.IsValueType || type == typeof(string) || typeof(Object).IsAssignableFrom(type)) return true;

@@ -9,6 +9,7 @@ namespace UnityEngine
         public static ScriptableObject CreateInstance(Type type)
         {
             var so = (ScriptableObject)Activator.CreateInstance(type, true);
+            InitSerializedFields(so);
             EngineHost.Call(so, "Awake");
             EngineHost.Call(so, "OnEnable");
             return so;
