@@ -1247,15 +1247,16 @@ namespace AssetBundles
 		}
 
 		/// <summary>
-		/// Opens the main bundle from disk on every call. If the bundle is already tracked, only
-		/// its use count is raised and the newly opened bundle is used for LoadAsset.
+		/// Opens the main bundle from disk unless it is already tracked; then only its use count
+		/// is raised and the tracked bundle is used for LoadAsset.
 		/// </summary>
 		protected T LoadAssetSync<T>(string assetName, string embeddedAssetName, bool autoUnload) where T : UnityEngine.Object
 		{
 			string assetBundleName;
 			if (AssetMainAssetDic.TryGetValue(assetName, out assetBundleName))
 			{
-                AssetBundle assetBundle = AssetBundle.LoadFromFile(m_BaseClientSyncLoadPath + "/" + "AB".ToLower() + "/" + 
+                LoadedAssetBundle loaded;
+                AssetBundle assetBundle = m_LoadedAssetBundles.TryGetValue(assetBundleName, out loaded) ? loaded.m_AssetBundle : AssetBundle.LoadFromFile(m_BaseClientSyncLoadPath + "/" + "AB".ToLower() + "/" + 
 					AssetBundleInfoDic[assetBundleName].path);
 				if (assetBundle)
 				{

@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Linq;
+using AssetBundles;
+using Servers;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// Hot update and bundle loading against the web stand-in serving the test game.
+public class AssetBundleTests : IDisposable
+{
+    const string MainLua = "function Main(id, name, size) started = name .. ':' .. id end\nfunction createTable() return {} end\nfunction getStarted() return started end\n";
+
+    readonly string root = Path.Combine(Path.GetTempPath(), "assets-" + Guid.NewGuid().ToString("N"));
+    readonly WebServer web;
+
+    public AssetBundleTests()
+    {
+        EngineHost.Reset();
+        Settings.PersistentDataPath = Path.Combine(root, "persistent");
+        TestGame.Build(Path.Combine(root, "web"), MainLua);
+        web = new WebServer(Path.Combine(root, "web"), Settings.WebPort);
+    }
+
+    public void Dispose()
+    {
+        web.Dispose();
+        EngineHost.Reset();
+        Directory.Delete(root, true);
+    }
+
+    string Local(string relative)
+    {
+        return Utility.GetAssetLocation(Application.persistentDataPath, TestGame.Name, false) + "/" + relative;
+    }
+
+    // Runs a validation to its end and gives the size it announced for download (-1: none).
+    static long Validate(AssetBundleManager manager, string url)
+    {
+        long announced = -1;
+        bool end = false;
+        manager.OnDownloadStart = size => announced = size;
+        manager.OnEnd = () => end = true;
+        manager.Validation(url, TestGame.Name);
+        Assert.True(EngineHost.RunUntil(() => end, 3000, sleepMs: 2));
+        return announced;
+    }
+
+    [Fact]
+    public void UpdateDownloadsTheGameThenNothingThenOnlyWhatChanged()
+    {
+        var manager = new GameObject("ResourceManager(Demo)").AddComponent<AssetBundleManager>();
+        Assert.False(AssetBundleValidationOperation.CheckFirstPackage(TestGame.Name));
+
+        long all = Validate(manager, web.Url);
+        foreach (string file in new[] { "lua/demo_luaout", "ab/shared", "ab/hero", "ab/scenes", "ab/ab" })
+            Assert.Equal(File.ReadAllBytes(Path.Combine(root, "web/demo/u_2018_2_9/android", file)), File.ReadAllBytes(Local(file)));
+        Assert.Equal(new DirectoryInfo(Path.Combine(root, "web/demo/u_2018_2_9/android")).GetFiles("*", SearchOption.AllDirectories)
+            .Where(f => f.Directory.Name != "config").Sum(f => f.Length), all);
+        Assert.True(AssetBundleValidationOperation.CheckFirstPackage(TestGame.Name));
+
+        Assert.Equal(-1, Validate(manager, web.Url));
+
+        TestGame.Build(Path.Combine(root, "web"), MainLua, "hello again");
+        Assert.Equal(new FileInfo(Path.Combine(root, "web/demo/u_2018_2_9/android/ab/shared")).Length, Validate(manager, web.Url));
+        Assert.Equal("hello again", manager.LoadMainAssetSync<TextAsset>("Shared", "greeting").text);
+    }
+
+    [Fact]
+    public void BundlesLoadAsyncAndSyncWithCountsAndDependencies()
+    {
+        var manager = new GameObject("ResourceManager(Demo)").AddComponent<AssetBundleManager>();
+        Validate(manager, web.Url);
+        string error;
+
+        Object hero = null, greeting = null;
+        manager.LoadObjectAsync("Hero", false, o => hero = o);
+        Assert.True(EngineHost.RunUntil(() => hero != null));
+        Assert.Equal("hero", hero.name);
+        Assert.Equal(1, manager.GetLoadedAssetBundle("hero", out error).m_ReferencedCount);
+        Assert.Equal(1, manager.GetLoadedAssetBundle("shared", out error).m_ReferencedCount);
+
+        manager.LoadObjectAsync("Shared", "greeting", false, o => greeting = o);
+        Assert.True(EngineHost.RunUntil(() => greeting != null));
+        Assert.Equal("hello", ((TextAsset)greeting).text);
+        Assert.Equal(2, manager.GetLoadedAssetBundle("shared", out error).m_ReferencedCount);
+
+        // A sync load of a bundle held by an async one uses it.
+        Assert.Equal("hello", manager.LoadMainAssetSync<TextAsset>("Shared", "greeting").text);
+        Assert.Equal(2, manager.GetLoadedAssetBundle("shared", out error).m_ReferencedCount);
+
+        manager.UnloadAssetMainAssetBundle("Hero");
+        Assert.Null(manager.GetLoadedAssetBundle("hero", out error));
+        Assert.Equal(1, manager.GetLoadedAssetBundle("shared", out error).m_ReferencedCount);
+        manager.UnloadAssetMainAssetBundle("Shared");
+        Assert.Null(manager.GetLoadedAssetBundle("shared", out error));
+
+        Assert.Equal("hero", manager.LoadMainAssetSync<GameObject>("Hero").name);
+        Assert.Null(manager.GetLoadedAssetBundle("hero", out error));
+        Assert.Null(manager.GetLoadedAssetBundle("shared", out error));
+    }
+}
