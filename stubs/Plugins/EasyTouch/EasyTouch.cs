@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using UnityEngine;
 
 namespace HedgehogTeam.EasyTouch
@@ -169,7 +170,7 @@ namespace HedgehogTeam.EasyTouch
 
         void Update()
         {
-            if (!enable) return;
+            if (!enable || _instance != this) return;
             for (int i = 0; i < Input.touchCount; i++)
             {
                 Touch t = Input.GetTouch(i);
@@ -223,7 +224,9 @@ namespace HedgehogTeam.EasyTouch
         static void Raise(Delegate handler, Touch t)
         {
             current = new Gesture { fingerIndex = t.fingerId, position = t.position };
-            if (handler != null) handler.DynamicInvoke(current);
+            if (handler == null) return;
+            try { handler.DynamicInvoke(current); }
+            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
         }
 
         static Camera PickCamera(int index) { return _instance != null && index < _instance.touchCameras.Count ? _instance.touchCameras[index].camera : Camera.main; }
