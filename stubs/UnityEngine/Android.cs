@@ -23,8 +23,6 @@ namespace UnityEngine
         public T CallStatic<T>(string methodName, params object[] args) { return Default<T>(methodName); }
         public T Get<T>(string fieldName) { return Default<T>(fieldName); }
         public T GetStatic<T>(string fieldName) { return Default<T>(fieldName); }
-        public void Set<T>(string fieldName, T val) { }
-        public void SetStatic<T>(string fieldName, T val) { }
         public void Dispose() { }
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for Unity's animation components: clips, states and parameters as data; nothing is animated.
+// Stand-in for Unity's animation components: clips and states as data; nothing is animated.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -8,7 +8,6 @@ namespace UnityEngine
     public sealed class AnimationClip : Object
     {
         public float length = 1f;
-        public float frameRate = 30f;
         public WrapMode wrapMode;
     }
 
@@ -18,11 +17,9 @@ namespace UnityEngine
         public string name { get; internal set; }
         public float speed { get; set; } = 1f;
         public float time { get; set; }
-        public float weight { get; set; }
         public bool enabled { get; set; }
         public WrapMode wrapMode { get; set; }
         public float length { get { return clip != null ? clip.length : 0f; } }
-        public float normalizedTime { get { return length > 0f ? time / length : 0f; } set { time = value * length; } }
     }
 
     public sealed class Animation : Behaviour
@@ -51,7 +48,6 @@ namespace UnityEngine
         // null when there is no clip of that name, as in Unity.
         public AnimationState this[string name] { get { AnimationState s; return States.TryGetValue(name, out s) ? s : null; } }
         public bool isPlaying { get { return m_Playing != null; } }
-        public int GetClipCount() { return States.Count; }
 
         public void AddClip(AnimationClip clip, string newName)
         {
@@ -69,8 +65,6 @@ namespace UnityEngine
             m_Playing = animation;
             return true;
         }
-        public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
         public bool IsPlaying(string name) { return m_Playing == name; }
         public void Stop() { m_Playing = null; foreach (AnimationState o in States.Values) o.enabled = false; }
         public void Stop(string name) { if (m_Playing == name) Stop(); }
@@ -83,20 +77,6 @@ namespace UnityEngine
 
     public sealed class Animator : Behaviour
     {
-        readonly Dictionary<string, object> m_Parameters = new Dictionary<string, object>();
-
         public RuntimeAnimatorController runtimeAnimatorController;
-        public float speed = 1f;
-
-        public void SetTrigger(string name) { m_Parameters[name] = true; }
-        public void ResetTrigger(string name) { m_Parameters[name] = false; }
-        public void SetBool(string name, bool value) { m_Parameters[name] = value; }
-        public bool GetBool(string name) { object v; return m_Parameters.TryGetValue(name, out v) && (bool)v; }
-        public void SetFloat(string name, float value) { m_Parameters[name] = value; }
-        public float GetFloat(string name) { object v; return m_Parameters.TryGetValue(name, out v) ? (float)v : 0f; }
-        public void SetInteger(string name, int value) { m_Parameters[name] = value; }
-        public int GetInteger(string name) { object v; return m_Parameters.TryGetValue(name, out v) ? (int)v : 0; }
-        public void Play(string stateName) { }
-        public void Play(string stateName, int layer) { }
     }
 }

@@ -28,9 +28,7 @@ namespace UnityEngine
     public static class Application
     {
         public static RuntimePlatform platform { get { return Settings.Platform; } }
-        public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static string version { get { return "1.0"; } }
         public static string dataPath { get { return Settings.DataPath.Replace('\\', '/'); } }
         public static string streamingAssetsPath { get { return dataPath + "/StreamingAssets"; } }
@@ -42,15 +40,13 @@ namespace UnityEngine
                 return Settings.PersistentDataPath.Replace('\\', '/');
             }
         }
-        public static string temporaryCachePath { get { return persistentDataPath + "/Cache"; } }
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 
         // Tells the host (EngineHost.QuitRequested).
         public static void Quit() { EngineHost.QuitRequested = true; }
 
-        internal static void Reset() { targetFrameRate = -1; runInBackground = false; }
+        internal static void Reset() { targetFrameRate = -1; }
     }
 
     public static class Screen
@@ -68,8 +64,6 @@ namespace UnityEngine
 
         public static int width { get { Init(); return s_Width; } }
         public static int height { get { Init(); return s_Height; } }
-        public static float dpi { get { return 96f; } }
-        public static bool fullScreen { get; set; } = true;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static bool autorotateToPortrait { get; set; } = true;
         public static bool autorotateToPortraitUpsideDown { get; set; } = true;
@@ -95,13 +89,6 @@ namespace UnityEngine
             }
         }
 
-        public static void SetResolution(int width, int height, bool fullscreen)
-        {
-            Init();
-            s_Width = width;
-            s_Height = height;
-            fullScreen = fullscreen;
-        }
 
         internal static void Reset()
         {
@@ -127,7 +114,6 @@ namespace UnityEngine
         public static string deviceModel { get { return "Stand-in device"; } }
         public static string deviceName { get { return Environment.MachineName; } }
         public static string deviceUniqueIdentifier { get { return "standin-" + Environment.MachineName.ToLowerInvariant(); } }
-        public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
         public static bool supportsImageEffects { get { return true; } }
     }
 }

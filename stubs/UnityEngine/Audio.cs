@@ -2,7 +2,6 @@
 namespace UnityEngine
 {
     public enum AudioType { UNKNOWN = 0, ACC = 1, AIFF = 2, IT = 10, MOD = 12, MPEG = 13, OGGVORBIS = 14, S3M = 17, WAV = 20, XM = 21, XMA = 22, VAG = 23, AUDIOQUEUE = 24 }
-    public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
 
     public sealed partial class AudioClip : Object
     {
@@ -10,7 +9,6 @@ namespace UnityEngine
         public int channels { get; internal set; } = 1;
         public int frequency { get; internal set; } = 44100;
         public float length { get { return frequency > 0 ? (float)samples / frequency : 0f; } }
-        public AudioDataLoadState loadState { get; internal set; } = AudioDataLoadState.Loaded;
 
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
@@ -28,10 +26,7 @@ namespace UnityEngine
         public float volume = 1f;
         public float pitch = 1f;
         public bool loop;
-        public bool mute;
         public bool playOnAwake = true;
-        public float spatialBlend;
-        public int priority = 128;
 
         float Elapsed { get { return ((m_PausedAt >= 0f ? m_PausedAt : Time.unscaledTime) - m_StartTime) * Mathf.Abs(pitch); } }
 
@@ -46,8 +41,6 @@ namespace UnityEngine
         }
 
         public void Play() { m_Playing = true; m_PausedAt = -1f; m_StartTime = Time.unscaledTime; }
-        public void Play(ulong delay) { Play(); }
-        public void PlayDelayed(float delay) { Play(); m_StartTime += delay; }
         public void Stop() { m_Playing = false; m_PausedAt = -1f; }
         public void Pause() { if (m_Playing && m_PausedAt < 0f) m_PausedAt = Time.unscaledTime; }
         public void UnPause()
@@ -56,15 +49,6 @@ namespace UnityEngine
             m_StartTime += Time.unscaledTime - m_PausedAt;
             m_PausedAt = -1f;
         }
-        public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
     }
 
-    public sealed class AudioListener : Behaviour
-    {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
-    }
 }

@@ -5,7 +5,6 @@ namespace UnityEngine
 {
     public static class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
 
         public static void Log(object message) { EngineHost.WriteLog("Log: " + (message ?? "Null")); }
         public static void Log(object message, Object context) { Log(message); }

@@ -13,7 +13,6 @@ namespace UnityEngine
         static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<KeyValuePair<Object, float>> s_DestroyQueue = new List<KeyValuePair<Object, float>>();
-        static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         static readonly List<AsyncOperation> s_Operations = new List<AsyncOperation>();
         static readonly List<string> s_Log = new List<string>();
         static readonly Dictionary<(Type, string), MethodInfo> s_Methods = new Dictionary<(Type, string), MethodInfo>();
@@ -40,7 +39,6 @@ namespace UnityEngine
             s_Behaviours.Clear();
             s_Coroutines.Clear();
             s_DestroyQueue.Clear();
-            s_Invokes.Clear();
             s_Operations.Clear();
             if (Resetting != null) Resetting();
             Time.Reset();
@@ -66,7 +64,6 @@ namespace UnityEngine
                 if (r is IEnumerator && !b.m_Destroyed) StartCoroutine(b, (IEnumerator)r, null);
             }
             SendToRunning("Update");
-            RunInvokes();
             RunCoroutines(false);
             SendToRunning("LateUpdate");
             RunCoroutines(true);
@@ -185,14 +182,6 @@ namespace UnityEngine
                 if (b.m_Started && b.m_OnEnableCalled && !b.m_Destroyed) Call(b, message);
         }
 
-        public static void SendApplicationPause(bool paused) { SendToAwake("OnApplicationPause", paused); }
-        public static void SendApplicationFocus(bool focus) { SendToAwake("OnApplicationFocus", focus); }
-        static void SendToAwake(string message, bool value)
-        {
-            foreach (MonoBehaviour b in s_Behaviours.ToArray())
-                if (b.m_Awoken && !b.m_Destroyed) Call(b, message, value);
-        }
-
         // Awake (once), then OnEnable when enabled: a behaviour on an object that is active in the hierarchy.
         internal static void Activate(MonoBehaviour b)
         {
@@ -300,7 +289,6 @@ namespace UnityEngine
         static void EndBehaviour(MonoBehaviour b)
         {
             StopCoroutines(b, co => true);
-            CancelInvoke(b, null);
             if (b.m_Awoken && !b.m_Destroyed) Call(b, "OnDestroy");
             b.m_Destroyed = true;
             s_Behaviours.Remove(b);
@@ -393,41 +381,6 @@ namespace UnityEngine
                 if (co.m_Done) continue;
                 if (co.m_Owner.m_Destroyed) { co.m_Done = true; s_Coroutines.Remove(co); continue; }
                 if (Ready(co, endOfFrame)) Advance(co);
-            }
-        }
-
-        // ---- Invoke ----
-
-        sealed class InvokeEntry
-        {
-            public MonoBehaviour Owner;
-            public string Method;
-            public float Time;
-            public float Repeat;
-        }
-
-        internal static void Invoke(MonoBehaviour b, string method, float delay, float repeat)
-        {
-            s_Invokes.Add(new InvokeEntry { Owner = b, Method = method, Time = Time.time + delay, Repeat = repeat });
-        }
-
-        internal static void CancelInvoke(MonoBehaviour b, string method)
-        {
-            s_Invokes.RemoveAll(e => e.Owner == (object)b && (method == null || e.Method == method));
-        }
-
-        internal static bool IsInvoking(MonoBehaviour b, string method)
-        {
-            return s_Invokes.Exists(e => e.Owner == (object)b && e.Method == method);
-        }
-
-        static void RunInvokes()
-        {
-            foreach (InvokeEntry e in s_Invokes.ToArray())
-            {
-                if (e.Time > Time.time || !s_Invokes.Contains(e)) continue;
-                if (e.Repeat > 0f) e.Time += e.Repeat; else s_Invokes.Remove(e);
-                if (!e.Owner.m_Destroyed && e.Owner.gameObject.activeInHierarchy) Call(e.Owner, e.Method);
             }
         }
 

@@ -150,12 +150,6 @@ namespace UnityEngine
             }
             return null;
         }
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            var l = new List<T>();
-            for (Transform t = m_Transform; t != null; t = t.parent) Collect(t.gameObject, typeof(T), l, false, includeInactive);
-            return l.ToArray();
-        }
 
         static void Collect<T>(GameObject go, Type type, List<T> into, bool children, bool includeInactive)
         {
@@ -199,18 +193,6 @@ namespace UnityEngine
                 if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
             }
             return null;
-        }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            foreach (GameObject go in EngineHost.GameObjects) if (go.tag == tag && go.activeInHierarchy) return go;
-            return null;
-        }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            var l = new List<GameObject>();
-            foreach (GameObject go in EngineHost.GameObjects) if (go.tag == tag && go.activeInHierarchy) l.Add(go);
-            return l.ToArray();
         }
 
         internal override void DestroyNow() { EngineHost.DestroyGameObject(this); }

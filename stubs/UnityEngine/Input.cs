@@ -20,7 +20,6 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 rawPosition { get { return position; } }
         public Vector2 deltaPosition { get; set; }
         public float deltaTime { get; set; }
         public int tapCount { get; set; }
@@ -37,13 +36,9 @@ namespace UnityEngine
         static readonly Dictionary<int, Touch> s_Active = new Dictionary<int, Touch>();
         static Touch[] s_Touches = new Touch[0];
 
-        public static bool multiTouchEnabled { get; set; } = true;
         public static Vector3 mousePosition { get; private set; }
-        public static bool anyKey { get { return s_Held.Count > 0; } }
-        public static bool anyKeyDown { get { return s_Down.Count > 0; } }
         public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
         public static int touchCount { get { return s_Touches.Length; } }
-        public static bool touchSupported { get { return true; } }
 
         public static Touch GetTouch(int index) { return s_Touches[index]; }
         public static bool GetKey(KeyCode key) { return s_Held.Contains(key); }

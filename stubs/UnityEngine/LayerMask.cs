@@ -19,7 +19,6 @@ namespace UnityEngine
             int i = Array.IndexOf(s_Names, layerName);
             return string.IsNullOrEmpty(layerName) ? -1 : i;
         }
-        public static string LayerToName(int layer) { return layer >= 0 && layer < s_Names.Length ? s_Names[layer] : ""; }
         public static int GetMask(params string[] layerNames)
         {
             int mask = 0;

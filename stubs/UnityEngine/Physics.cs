@@ -7,7 +7,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isTrigger;
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
         // The world bounds of a local box.
@@ -29,17 +28,10 @@ namespace UnityEngine
         public override Bounds bounds { get { return WorldBounds(center, size); } }
     }
 
-    public class SphereCollider : Collider
-    {
-        public Vector3 center;
-        public float radius = 0.5f;
-        public override Bounds bounds { get { return WorldBounds(center, Vector3.one * radius * 2f); } }
-    }
 
     public class MeshCollider : Collider
     {
         public Mesh sharedMesh;
-        public bool convex;
         public override Bounds bounds
         {
             get { return sharedMesh != null ? WorldBounds(sharedMesh.bounds.center, sharedMesh.bounds.size) : base.bounds; }
@@ -51,7 +43,6 @@ namespace UnityEngine
         public Collider collider { get; internal set; }
         public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Vector3 relativeVelocity { get; internal set; }
     }
 
     public struct RaycastHit
@@ -59,27 +50,14 @@ namespace UnityEngine
         public Collider collider { get; internal set; }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
         public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
         public float distance { get; set; }
     }
 
     public static class Physics
     {
         public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
 
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, Mathf.Infinity, DefaultRaycastLayers); }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
-        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { RaycastHit h; return Raycast(ray, out h, maxDistance, layerMask); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask)
-        {
-            RaycastHit h;
-            return Raycast(new Ray(origin, direction), out h, maxDistance, layerMask);
-        }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
-        {
-            return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
-        }
 
         // The nearest enabled collider on an active object in the layer mask whose world bounds the ray meets.
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
@@ -94,30 +72,17 @@ namespace UnityEngine
                 if (!c.bounds.IntersectRay(ray, out d) || d > maxDistance || d >= best) continue;
                 best = d;
                 Vector3 p = ray.GetPoint(d);
-                hitInfo = new RaycastHit { collider = c, distance = d, point = p, normal = BoxNormal(c.bounds, p) };
+                hitInfo = new RaycastHit { collider = c, distance = d, point = p };
             }
             return hitInfo.collider != null;
         }
 
-        static Vector3 BoxNormal(Bounds b, Vector3 p)
-        {
-            Vector3 local = p - b.center, e = b.extents;
-            Vector3 n = Vector3.zero;
-            float bestAxis = -1f;
-            for (int i = 0; i < 3; i++)
-            {
-                float rel = e[i] > 0f ? Mathf.Abs(local[i]) / e[i] : 0f;
-                if (rel > bestAxis) { bestAxis = rel; n = Vector3.zero; n[i] = Mathf.Sign(local[i]); }
-            }
-            return n;
-        }
     }
 
     // ---- 2D ----
 
     public class Collider2D : Behaviour
     {
-        public bool isTrigger;
         public Vector2 offset;
         public virtual Bounds bounds { get { return new Bounds(transform.TransformPoint(offset), Vector3.zero); } }
 
@@ -138,11 +103,6 @@ namespace UnityEngine
         public override Bounds bounds { get { return WorldBounds(size); } }
     }
 
-    public class CircleCollider2D : Collider2D
-    {
-        public float radius = 0.5f;
-        public override Bounds bounds { get { return WorldBounds(Vector2.one * radius * 2f); } }
-    }
 
     public class PolygonCollider2D : Collider2D
     {
@@ -166,9 +126,7 @@ namespace UnityEngine
         public Collider2D collider { get; internal set; }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
         public Vector2 point { get; set; }
-        public Vector2 normal { get; set; }
         public float distance { get; set; }
-        public float fraction { get; set; }
 
         public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
     }
@@ -177,8 +135,6 @@ namespace UnityEngine
     {
         public const int DefaultRaycastLayers = -5;
 
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) { return Raycast(origin, direction, Mathf.Infinity, DefaultRaycastLayers); }
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) { return Raycast(origin, direction, distance, DefaultRaycastLayers); }
 
         // The nearest enabled 2D collider whose bounds (in x and y) the ray meets; a zero direction tests the point.
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
@@ -199,7 +155,7 @@ namespace UnityEngine
                 else if (!b.IntersectRay(ray, out d) || d > distance) continue;
                 if (d >= best) continue;
                 best = d;
-                hit = new RaycastHit2D { collider = c, distance = d, point = ray.GetPoint(d), fraction = distance > 0f && !float.IsInfinity(distance) ? d / distance : 0f };
+                hit = new RaycastHit2D { collider = c, distance = d, point = ray.GetPoint(d) };
             }
             return hit;
         }

@@ -11,9 +11,5 @@ namespace UnityEngine
         public static float Range(float min, float max) { return min + (max - min) * (float)(s_Random.Next(0, 16777217) / 16777216.0); }
         // max exclusive (unless min == max), as Unity's int Range.
         public static int Range(int min, int max) { return min >= max ? min : s_Random.Next(min, max); }
-        public static Vector2 insideUnitCircle
-        {
-            get { float a = Range(0f, 2f * Mathf.PI), r = Mathf.Sqrt(value); return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r); }
-        }
     }
 }
