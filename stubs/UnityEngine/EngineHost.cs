@@ -14,7 +14,7 @@ namespace UnityEngine
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<KeyValuePair<Object, float>> s_DestroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly List<AsyncOperation> s_Operations = new List<AsyncOperation>();
-        static readonly List<string> s_Log = new List<string>();
+        static readonly LogList s_Log = new LogList();
         static readonly Dictionary<(Type, string), MethodInfo> s_Methods = new Dictionary<(Type, string), MethodInfo>();
 
         public static bool QuitRequested { get; internal set; }
@@ -46,7 +46,7 @@ namespace UnityEngine
             Screen.Reset();
             Application.Reset();
             PlayerPrefs.Reset();
-            lock (s_Log) s_Log.Clear();
+            s_Log.Clear();
             QuitRequested = false;
         }
 
@@ -386,9 +386,29 @@ namespace UnityEngine
 
         // ---- Log ----
 
+        // Debug may be called from other threads (sockets, timers): the log locks, and enumerates a copy.
+        sealed class LogList : IList<string>
+        {
+            readonly List<string> m_Lines = new List<string>();
+            List<string> Copy() { lock (m_Lines) return new List<string>(m_Lines); }
+            public string this[int index] { get { lock (m_Lines) return m_Lines[index]; } set { lock (m_Lines) m_Lines[index] = value; } }
+            public int Count { get { lock (m_Lines) return m_Lines.Count; } }
+            public bool IsReadOnly { get { return false; } }
+            public void Add(string item) { lock (m_Lines) m_Lines.Add(item); }
+            public void Clear() { lock (m_Lines) m_Lines.Clear(); }
+            public bool Contains(string item) { lock (m_Lines) return m_Lines.Contains(item); }
+            public void CopyTo(string[] array, int index) { lock (m_Lines) m_Lines.CopyTo(array, index); }
+            public int IndexOf(string item) { lock (m_Lines) return m_Lines.IndexOf(item); }
+            public void Insert(int index, string item) { lock (m_Lines) m_Lines.Insert(index, item); }
+            public bool Remove(string item) { lock (m_Lines) return m_Lines.Remove(item); }
+            public void RemoveAt(int index) { lock (m_Lines) m_Lines.RemoveAt(index); }
+            public IEnumerator<string> GetEnumerator() { return Copy().GetEnumerator(); }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+        }
+
         internal static void WriteLog(string line)
         {
-            lock (s_Log) s_Log.Add(line);
+            s_Log.Add(line);
             Console.WriteLine(line);
         }
     }
