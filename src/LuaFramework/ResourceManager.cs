@@ -447,6 +447,7 @@ namespace LuaFramework
                     // Add throws if the key is already present, for example when a cached load
                     // finished for the same relative URL in the meantime.
                     this.loadedResDict.Add(relativeUrl, loadedObject);
+                    if (finishAction != null) finishAction(loadedObject);
 
                     //写文件 线程
                     string fileFullName = GetResourceLocalCacheFullPath(url);
@@ -596,6 +597,7 @@ namespace LuaFramework
 
                 Object loadedObject = GetDownloadHandlerAsset(www.downloadHandler, type);
                 this.loadedResDict.Add(relativeUrl, loadedObject);
+                if (finishAction != null) finishAction(loadedObject);
             }
             else
             {
