@@ -100,4 +100,20 @@ public class AssetBundleTests : IDisposable
         Assert.Null(manager.GetLoadedAssetBundle("hero", out error));
         Assert.Null(manager.GetLoadedAssetBundle("shared", out error));
     }
+
+    [Fact]
+    public void ABrokenLocalBundleIsDownloadedAgain()
+    {
+        var manager = new GameObject("ResourceManager(Demo)").AddComponent<AssetBundleManager>();
+        Validate(manager, web.Url);
+        File.WriteAllText(Local("ab/shared"), "broken");
+
+        Object hero = null;
+        manager.LoadObjectAsync("Hero", false, o => hero = o);
+        Assert.True(EngineHost.RunUntil(() => hero != null, 300, sleepMs: 2));
+        byte[] served = File.ReadAllBytes(Path.Combine(root, "web/demo/u_2018_2_9/android/ab/shared"));
+        Assert.True(EngineHost.RunUntil(() => File.ReadAllBytes(Local("ab/shared")).SequenceEqual(served), 300, sleepMs: 2));
+        string error;
+        Assert.Equal(1, manager.GetLoadedAssetBundle("shared", out error).m_ReferencedCount);
+    }
 }

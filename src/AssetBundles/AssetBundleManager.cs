@@ -309,7 +309,7 @@ namespace AssetBundles
 			// Make sure all dependencies are loaded
 			foreach (var dependency in dependencies)
 			{
-				if (m_DownloadingErrors.TryGetValue(assetBundleName, out error))
+				if (m_DownloadingErrors.TryGetValue(dependency, out error))
 				{
 					return bundle;
 				}
@@ -404,9 +404,9 @@ namespace AssetBundles
 					AssetBundle assetBundle = serverRequest.assetBundle;
 					if (assetBundle == null)
 					{
-						// Dictionary.Add throws if this key already has an error recorded.
 						m_DownloadingErrors.Add(key, string.Format("{0} is not a valid asset bundle.", key));
 						keysToError.Add(key);
+						keysToRemove.Add(key);
 
 						Debug.LogErrorFormat(
 							"[ERROR] Local loading sucess but asset bunlde is null! asset name: {0}, asset bundle name: {1}, asset path: {2}.",

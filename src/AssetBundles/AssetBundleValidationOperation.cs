@@ -483,6 +483,7 @@ namespace AssetBundles
                 var www = UnityWebRequest.Get(repairUrl);
                 www.downloadHandler = new DownloadHandlerBuffer();
                 www.disposeDownloadHandlerOnDispose = true;
+                www.SendWebRequest();
                 return www;
             }
             return null;
