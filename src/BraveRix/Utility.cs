@@ -68,6 +68,13 @@ namespace BraveRix {
         }
 
         /// <summary>
+        /// Instantiates a Fishing3D panel: that game's views name the panel alone.
+        /// </summary>
+        public static GameObject CreateUIPanel(string viewName) {
+            return CreateUIPanel(Fishing3D.Constants.GameName, viewName);
+        }
+
+        /// <summary>
         /// Returns a clip's length in seconds, or 0 if the animator, controller or clip name is
         /// missing.
         /// </summary>
@@ -253,6 +260,54 @@ namespace BraveRix {
 
                 return (T)formatter.Deserialize(stream);
             }
+        }
+
+        /// <summary>
+        /// The Fishing3D room type from the server's room setting (2 = coins, 3 = match), or 0
+        /// before the setting has arrived.
+        /// </summary>
+        public static int GetRoomType() {
+            var roomSetting = Fishing3D.Model.NetworkDataModel.Get<FishNetMsgProtocol.SRspRoomSetting>(FishNetMsgProtocol.NetMsgType.SC_ROOM_SETTING);
+            return roomSetting == null ? 0 : roomSetting.roomtype;
+        }
+
+        /// <summary>
+        /// A URL the server sends without a host (such as a head photo path) is put on the game
+        /// server's host; a full URL is returned as it is.
+        /// </summary>
+        public static string GetFullUrl(string url) {
+            if (url.Contains("://")) {
+                return url;
+            }
+            return "http://" + GameCenterSDK.MGlobalDefine.getInstance().MGameData.Sys_IPAddress + "/" + url.TrimStart('/');
+        }
+
+        /// <summary>
+        /// Plays a Fishing3D sound from its audio zip.
+        /// </summary>
+        public static void PlaySound(string clipName) {
+            LuaHelper.GetAudioManager(Fishing3D.Constants.GameName).PlaySound(Fishing3D.Constants.AudioZip, clipName);
+        }
+
+        /// <summary>
+        /// Whether a screen point (pixels) lies on the screen.
+        /// </summary>
+        public static bool CheckPointInScreen(Vector3 screenPoint) {
+            return screenPoint.x >= 0 && screenPoint.x <= Screen.width && screenPoint.y >= 0 && screenPoint.y <= Screen.height;
+        }
+
+        /// <summary>
+        /// Whether every bit of skillID is set in the skill state bits.
+        /// </summary>
+        public static bool HasSkillBuffer(int skillState, int skillID) {
+            return (skillState & skillID) == skillID;
+        }
+
+        /// <summary>
+        /// A random int from min up to but not including max.
+        /// </summary>
+        public static int Range(int min, int max) {
+            return UnityEngine.Random.Range(min, max);
         }
     }
 }

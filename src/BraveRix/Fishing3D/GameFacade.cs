@@ -71,6 +71,10 @@ namespace BraveRix.Fishing3D
             Facade.RegisterMediator(new EffectMediator("EffectMediator", new EffectView()));
             Facade.RegisterMediator(new SceneMediator("Fishing3D.SceneMediator", new SceneView()));
             Facade.RegisterMediator(new ClearSceneMediator("Fishing3D.ClearSceneMediator", new ClearSceneView()));
+            Facade.RegisterMediator(new SceneFlagMediator("Fishing3D.FlagMediator", new SceneFlagView()));
+            Facade.RegisterMediator(new BubbleMediator("BubbleMediator", new BubbleView()));
+            Facade.RegisterMediator(new RobotMediator("RobotMediator", new RobotView()));
+            Facade.RegisterMediator(new Fishing3DMediator("Fishing3DMediator", new Fishing3DView()));
         }
 
         /// <summary> 移除视图 </summary>
@@ -84,6 +88,10 @@ namespace BraveRix.Fishing3D
             Facade.RemoveMediator("EffectMediator");
             Facade.RemoveMediator("Fishing3D.SceneMediator");
             Facade.RemoveMediator("Fishing3D.ClearSceneMediator");
+            Facade.RemoveMediator("Fishing3D.FlagMediator");
+            Facade.RemoveMediator("BubbleMediator");
+            Facade.RemoveMediator("RobotMediator");
+            Facade.RemoveMediator("Fishing3DMediator");
         }
         #endregion
 

@@ -94,7 +94,7 @@ namespace BraveRix.Fishing3D
             // Only one shot can be in progress at a time: the fire animation must finish before
             // another starts. No shot is fired during Settle or End, when the score is zero or
             // less, or when the bullet pool count reaches 10.
-            if (this.matchState == MatchState.Settle || this.matchState == MatchState.End || this.matchScore <= 0 || this.bulletPool.Count >= 10 || this.Tk2dAnimator.Playing)
+            if (this.matchState == Fishing3D.MatchState.Settle || this.matchState == Fishing3D.MatchState.End || this.matchScore <= 0 || this.bulletPool.Count >= 10 || this.Tk2dAnimator.Playing)
             {
                 return;
             }

@@ -93,7 +93,7 @@ namespace BraveRix.Fishing3D
 
         private void OnServerMessage(NetCmdPack data)
         {
-            switch (data.cmdtype)
+            switch (data.msgID)
             {
                 case (int)rsop.SRSP_QGAME_RESET_CANON:
                     break;

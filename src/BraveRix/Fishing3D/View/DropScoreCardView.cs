@@ -92,7 +92,7 @@ namespace BraveRix.Fishing3D.View
             // Must run before any PlayDropScoreCard call, since the prefabs, pools, fonts and play
             // lists are all found or created here.
             this.gameObject = Utility.CreateUIPanel("FDropScoreCardPanel");
-            UIManager.Open(this.gameObject, LAYER.LAYER_BASE);
+            UIManager.Open(this.gameObject, UILayer.Base);
 
             this.m_BigScoreCardPrefab = this.gameObject.transform.Find("Parent/BigScoreCardParent/BigScoreCardPrefab").gameObject;
             this.m_SmallScoreCardPrefab = this.gameObject.transform.Find("Parent/SmallScoreCardParent/SmallScoreCardPrefab").gameObject;

@@ -1,5 +1,5 @@
 using UnityEngine;
-using PureMVC.Patterns;
+using PureMVC.Patterns.Mediator;
 using PureMVC.Interfaces;
 using BraveRix.Fishing3D.Model;
 using FishNetMsgProtocol;

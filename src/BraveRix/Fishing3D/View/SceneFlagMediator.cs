@@ -1,6 +1,6 @@
 using UnityEngine;
 using System;
-using PureMVC.Patterns;
+using PureMVC.Patterns.Mediator;
 using PureMVC.Interfaces;
 using BraveRix.Fishing3D.Model;
 using FishNetMsgProtocol;
