@@ -27,7 +27,7 @@ namespace UnityEngine
         internal static event Action Resetting;
         internal static Func<bool> IoPending;
 
-        internal static IEnumerable<GameObject> GameObjects { get { return s_GameObjects.ToArray(); } }
+        internal static IEnumerable<GameObject> GameObjects { get { return s_GameObjects.FindAll(g => !g.m_Destroyed); } }
 
         // ---- Host API ----
 
@@ -229,7 +229,6 @@ namespace UnityEngine
 
         internal static void QueueDestroy(Object obj, float atTime)
         {
-            foreach (KeyValuePair<Object, float> e in s_DestroyQueue) if (ReferenceEquals(e.Key, obj) && e.Value <= atTime) return;
             s_DestroyQueue.Add(new KeyValuePair<Object, float>(obj, atTime));
         }
 
@@ -239,6 +238,9 @@ namespace UnityEngine
             var due = s_DestroyQueue.FindAll(e => e.Value <= now);
             s_DestroyQueue.RemoveAll(e => e.Value <= now);
             foreach (KeyValuePair<Object, float> e in due) if (!e.Key.m_Destroyed) e.Key.DestroyNow();
+            // Destroyed objects leave the registries here, in one pass.
+            s_GameObjects.RemoveAll(g => g.m_Destroyed);
+            s_Behaviours.RemoveAll(b => b.m_Destroyed);
         }
 
         internal static void DestroyGameObject(GameObject go)
@@ -260,11 +262,7 @@ namespace UnityEngine
             }
             Transform p = go.transform.parent;
             if (p != null) p.m_Children.Remove(go.transform);
-            foreach (GameObject g in all)
-            {
-                g.m_Destroyed = true;
-                s_GameObjects.Remove(g);
-            }
+            foreach (GameObject g in all) g.m_Destroyed = true;
         }
 
         static void CollectTree(GameObject go, List<GameObject> into)
@@ -291,7 +289,6 @@ namespace UnityEngine
             StopCoroutines(b, co => true);
             if (b.m_Awoken && !b.m_Destroyed) Call(b, "OnDestroy");
             b.m_Destroyed = true;
-            s_Behaviours.Remove(b);
         }
 
         // ---- Coroutines ----
