@@ -59,10 +59,7 @@ namespace LuaFramework
         /// </summary>
         public void Validation(string baseUrl, string gameName, int gameID, long filterWaitingUpdateSize = 1024 * 1024, int progressCount = 8)
         {
-            // Within this class this call resolves to the same overload with the same arguments,
-            // so it recurses until the stack overflows unless a better-matching overload exists in
-            // the base class.
-            Validation(baseUrl, gameName, gameID, filterWaitingUpdateSize, progressCount);
+            base.Validation(baseUrl, gameName, filterWaitingUpdateSize, progressCount);
         }
 
         /// <summary>
@@ -450,6 +447,7 @@ namespace LuaFramework
                     // Add throws if the key is already present, for example when a cached load
                     // finished for the same relative URL in the meantime.
                     this.loadedResDict.Add(relativeUrl, loadedObject);
+                    if (finishAction != null) finishAction(loadedObject);
 
                     //写文件 线程
                     string fileFullName = GetResourceLocalCacheFullPath(url);
@@ -599,6 +597,7 @@ namespace LuaFramework
 
                 Object loadedObject = GetDownloadHandlerAsset(www.downloadHandler, type);
                 this.loadedResDict.Add(relativeUrl, loadedObject);
+                if (finishAction != null) finishAction(loadedObject);
             }
             else
             {
