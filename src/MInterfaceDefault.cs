@@ -26,7 +26,7 @@ public abstract class MInterfaceDefault
     public abstract void ExecuteInitSDK();
     public abstract bool GetConfigureInfo();
     public abstract bool ExecuteUpdateApp(string downURL, string downName);
-    public abstract bool CheckDirectory(bool automk);
+    public abstract bool CheckDirectory(bool automk = false);
     public abstract bool CheckFirstStartup();
     public abstract bool ExecuteSaveLoginInfo();
     public abstract bool ExecuteReadLoginInfo();

@@ -97,7 +97,7 @@ public class MessageTips : MTokenUtils
 	/// <summary>
 	/// 弹框信息提示初始化.
 	/// </summary>
-	public static MessageTips Init( string mText, Vector3 mPosi, bool mMove, float mTime )
+	public static MessageTips Init( string mText, Vector3 mPosi, bool mMove, float mTime = 3 )
 	{
         // Only x and y of the position are passed to the token manager; z is dropped.
         MessageTips result = parent.Add( mPosi.x, mPosi.y, 0f, 0f );

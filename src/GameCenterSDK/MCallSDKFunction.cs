@@ -258,7 +258,7 @@ namespace GameCenterSDK
 
         #region //头条视频广告
 
-        public void Call_SDKLoadAds(Action<string> mCallback, int mParams) {
+        public void Call_SDKLoadAds(Action<string> mCallback, int mParams = 0) {
             // Forwards mError unchanged. mCallback must not be null when the reply arrives.
             Action<string> mCallbackLoad = (string mError) => {
                 mCallback(mError);
@@ -268,7 +268,7 @@ namespace GameCenterSDK
             MInterfaceCommon.mInstance.Execute_SDKLoadAds(mCallbackLoad, mParams);
         }
 
-        public void Call_SDKPlayAds(Action<string> mCallback, int mParams) {
+        public void Call_SDKPlayAds(Action<string> mCallback, int mParams = 0) {
             Action<string> mCallbackPlay = (string mError) => {
                 mCallback(mError);
                 return;

@@ -12,8 +12,11 @@ namespace Servers
         {
             string folder = args.Length > 0 ? args[0] : Directory.GetCurrentDirectory();
             using (var web = new WebServer(folder, Settings.WebPort))
+            using (var shop = new ShopServer(Settings.ShopPort, "<SHOP_SIGN_KEY>"))
+            using (var pay = new PayServer(Settings.PayPort))
             {
                 Console.WriteLine("Web stand-in: {0} serves {1}", web.Url, Path.GetFullPath(folder));
+                Console.WriteLine("Shop server stand-in: {0}; pay validation stand-in: {1} (unpaid)", shop.Url, pay.Url);
                 Thread.Sleep(Timeout.Infinite);
             }
         }

@@ -161,6 +161,12 @@ namespace UnityEngine
 
     public class EdgeCollider2D : PolygonCollider2D { }
 
+    // No physics is simulated: the velocity is only held.
+    public class Rigidbody2D : Component
+    {
+        public Vector2 velocity { get; set; }
+    }
+
     public struct RaycastHit2D
     {
         public Collider2D collider { get; internal set; }

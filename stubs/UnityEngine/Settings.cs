@@ -18,6 +18,9 @@ namespace UnityEngine
         public static int ScreenHeight { get; set; } = int.Parse(Env("BRAVERIX_SCREEN_HEIGHT") ?? "720");
         // The port of the web stand-in (stubs/Servers).
         public static int WebPort { get; set; } = int.Parse(Env("BRAVERIX_WEB_PORT") ?? "8480");
+        // The ports of the shop server and the pay validation stand-ins (stubs/Servers).
+        public static int ShopPort { get; set; } = int.Parse(Env("BRAVERIX_SHOP_PORT") ?? "8482");
+        public static int PayPort { get; set; } = int.Parse(Env("BRAVERIX_PAY_PORT") ?? "8483");
         // Host map for URLs and sockets: "host[:port]=127.0.0.1:port,...".
         public static Dictionary<string, string> Hosts { get; set; } = ParseHosts(Env("BRAVERIX_HOSTS"));
 

@@ -28,6 +28,9 @@ namespace UnityEngine
         }
 
         public TextureFormat format { get; private set; }
+
+        // Nothing is rendered: reading the screen leaves the pixels as they are (blank).
+        public void ReadPixels(Rect source, int destX, int destY) { }
     }
 
     public sealed class Sprite : Object
