@@ -309,7 +309,7 @@ namespace AssetBundles
 			// Make sure all dependencies are loaded
 			foreach (var dependency in dependencies)
 			{
-				if (m_DownloadingErrors.TryGetValue(assetBundleName, out error))
+				if (m_DownloadingErrors.TryGetValue(dependency, out error))
 				{
 					return bundle;
 				}
@@ -404,9 +404,9 @@ namespace AssetBundles
 					AssetBundle assetBundle = serverRequest.assetBundle;
 					if (assetBundle == null)
 					{
-						// Dictionary.Add throws if this key already has an error recorded.
 						m_DownloadingErrors.Add(key, string.Format("{0} is not a valid asset bundle.", key));
 						keysToError.Add(key);
+						keysToRemove.Add(key);
 
 						Debug.LogErrorFormat(
 							"[ERROR] Local loading sucess but asset bunlde is null! asset name: {0}, asset bundle name: {1}, asset path: {2}.",
@@ -1247,15 +1247,16 @@ namespace AssetBundles
 		}
 
 		/// <summary>
-		/// Opens the main bundle from disk on every call. If the bundle is already tracked, only
-		/// its use count is raised and the newly opened bundle is used for LoadAsset.
+		/// Opens the main bundle from disk unless it is already tracked; then only its use count
+		/// is raised and the tracked bundle is used for LoadAsset.
 		/// </summary>
 		protected T LoadAssetSync<T>(string assetName, string embeddedAssetName, bool autoUnload) where T : UnityEngine.Object
 		{
 			string assetBundleName;
 			if (AssetMainAssetDic.TryGetValue(assetName, out assetBundleName))
 			{
-                AssetBundle assetBundle = AssetBundle.LoadFromFile(m_BaseClientSyncLoadPath + "/" + "AB".ToLower() + "/" + 
+                LoadedAssetBundle loaded;
+                AssetBundle assetBundle = m_LoadedAssetBundles.TryGetValue(assetBundleName, out loaded) ? loaded.m_AssetBundle : AssetBundle.LoadFromFile(m_BaseClientSyncLoadPath + "/" + "AB".ToLower() + "/" + 
 					AssetBundleInfoDic[assetBundleName].path);
 				if (assetBundle)
 				{
