@@ -173,7 +173,7 @@ public sealed class MInterfaceCommon
                 }
                 catch (Exception e)
                 {
-                    Debug.LogError("Decode Error: " + e.Data);
+                    Debug.LogError("Decode Error: " + e.Message);
                 }
             }
             else

@@ -128,7 +128,8 @@ public class MTokenUtils : MonoBehaviour
 
     public void CalcInterpolate(float deltaTime)
     {
-        CurrentDelta = Mathf.MoveTowards(CurrentDelta, TargetDelta, DeltaSpeed * deltaTime);
+        float step = DeltaSpeed * deltaTime;
+        CurrentDelta = CurrentDelta < TargetDelta ? Mathf.Min(CurrentDelta + step, TargetDelta) : Mathf.Max(CurrentDelta - step, TargetDelta);
         SetWidgetAlpha(CurrentDelta);
     }
 

@@ -47,7 +47,7 @@ public class MyTest : MSingletonBehaviour<MyTest>
         // manager instead of replacing it. UIMainWindow must already be assigned by now.
         if (MessageTips.parent == null)
         {
-            MessageTips.parent = new MTokenManager<MessageTips>(UIMainWindow, null, "Message/MessageTips");
+            MessageTips.parent = new MTokenManager<MessageTips>(UIMainWindow, Resources.Load<GameObject>("Message/MessageTips"), "Message/MessageTips");
         }
 
         // The result arrives through the callback; the version numbers are logged only when

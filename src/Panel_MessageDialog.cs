@@ -112,6 +112,7 @@ public class MessageDialogWindow : MTokenUtils
 	
 	public static MessageDialogWindow Init()
 	{
+		if ( parent == null ) parent = new MTokenManager<MessageDialogWindow>( GameObject.Find( "MainWindow" ), GetPrefab( null, "Message/MessageDialog" ), "Message/MessageDialog" );
         MessageDialogWindow result = parent.Add( 0f, 0f, 0f, 0f );
         if( result == null )
         {

@@ -1,0 +1,223 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using GameCenterSDK;
+using Servers;
+using UnityEngine;
+using Xunit;
+
+// SDK layer (jobs 27-31): the phone answers through "Callback_Object" as the native side does; the web, shop and pay
+// servers are the loopback stand-ins.
+public class SdkTests : IDisposable
+{
+    readonly string root = Path.Combine(Path.GetTempPath(), "sdk-" + Guid.NewGuid().ToString("N"));
+    readonly WebServer web;
+    readonly string savedHosts = string.Join(",", Settings.Hosts.Select(h => h.Key + "=" + h.Value));
+
+    public SdkTests()
+    {
+        EngineHost.Reset();
+        Settings.PersistentDataPath = Path.Combine(root, "persistent");
+        // The profile server holds the hidden webserver.json (an opaque body here: nothing decodes it).
+        Directory.CreateDirectory(Path.Combine(root, "web/fishhall/lightgame/n1"));
+        File.WriteAllBytes(Path.Combine(root, "web/fishhall/lightgame/n1/webserver.json"), Guid.NewGuid().ToByteArray());
+        web = new WebServer(Path.Combine(root, "web"), Settings.WebPort);
+        Settings.Hosts["dl.gamecdn.example"] = "127.0.0.1:" + Settings.WebPort;
+        // Each test is a fresh start of the app: its interface and settings singletons are new.
+        typeof(MInterfaceDefault).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        MGlobalDefine.getInstance().MGameData = new MGlobalData();
+        MHandlerLocation.getInstance().StateStartLocation = new MBaseState();
+        MHandlerWeiXin.getInstance().StateWeiXinLogin = new MBaseState();
+        MessageTips.parent = null;
+        MessageDialogWindow.parent = null;
+    }
+
+    public void Dispose()
+    {
+        web.Dispose();
+        Settings.Hosts = Settings.ParseHosts(savedHosts);
+        EngineHost.Reset();
+        Directory.Delete(root, true);
+    }
+
+    static MGlobalData Data { get { return MGlobalDefine.getInstance().MGameData; } }
+
+    // What the native side sends with UnitySendMessage.
+    static void Phone(string answer)
+    {
+        GameObject.Find("Callback_Object").SendMessage("ListenerCallBack", answer);
+    }
+
+    static void Click(Component button)
+    {
+        button.gameObject.SendMessage("OnClick");
+    }
+
+    [Fact]
+    public void StartUpStopsAtTheHiddenProfileAndRetries()
+    {
+        bool? initDone = null;
+        MInterfaceDefault.mInstance.InitInterface(done => initDone = done);
+
+        Func<int> decodeErrors = () => EngineHost.Log.Count(l => l.Contains("Decode Error") && l.Contains("hidden-config decoder is not part of this build"));
+        Assert.True(EngineHost.RunUntil(() => decodeErrors() >= 2, 1000));
+        Assert.Null(initDone);
+        Assert.Equal("", Data.Sys_IPAddress);
+        Assert.Equal("", Data.Sys_LineID);
+    }
+
+    [Fact]
+    public void UpdateCheckAsksForAnUpdateOnlyWhenTheServerVersionIsNewer()
+    {
+        string answer = "unset";
+        Data.Local_VersionCode = 12;
+        Data.Net_VersionCode = 13;
+        MCallSDKFunction.getInstance().Call_CheckUpdate(e => answer = e);
+        Assert.Equal("Run Update", answer);
+
+        Data.Local_VersionCode = 13;
+        MCallSDKFunction.getInstance().Call_CheckUpdate(e => answer = e);
+        Assert.Null(answer);
+    }
+
+    [Fact]
+    public void LocationComesBackFromThePhone()
+    {
+        MInterfaceDefault.mInstance.InitInterface(done => { });
+        string error = "unset";
+        MDataMapInfo map = null;
+        MCallSDKFunction.getInstance().Call_StartLocation((e, m) => { error = e; map = m; });
+        EngineHost.Step();
+
+        Phone("code={47};msg={longitude={113.264385};latitude={23.129112};city={广州市};address={天河路1号}}");
+        Assert.True(EngineHost.RunUntil(() => error != "unset", 30));
+        Assert.Null(error);
+        Assert.Equal("113.264385", map.Longitude);
+        Assert.Equal("23.129112", map.Latitude);
+        Assert.Equal("广州市", map.City);
+        Assert.Equal("天河路1号", map.Address);
+    }
+
+    [Fact]
+    public void WeChatLoginComesBackFromThePhoneAndAFailedOneIsAnError()
+    {
+        MInterfaceDefault.mInstance.InitInterface(done => { });
+        string error = "unset";
+        MDataPlayerInfo player = null;
+        MCallSDKFunction.getInstance().Call_WeiXinLogin((e, p) => { error = e; player = p; });
+        EngineHost.Step();
+
+        Phone("code={12};msg={unionid={wx-0001};nickname={测试玩家};sex={1};headimgurl={http://avatar.example/1/132}}");
+        Assert.True(EngineHost.RunUntil(() => error != "unset", 30));
+        Assert.Null(error);
+        Assert.Equal("wx-0001", player.UnionID);
+        Assert.Equal("测试玩家", player.Nickname);
+        Assert.Equal(1, player.Sex);
+
+        error = "unset";
+        MCallSDKFunction.getInstance().Call_WeiXinLogin((e, p) => { error = e; player = p; });
+        EngineHost.Step();
+        Phone("code={13};msg={user cancelled}");
+        Assert.True(EngineHost.RunUntil(() => error != "unset", 30));
+        Assert.Equal("error!", error);
+        Assert.Null(player);
+    }
+
+    [Fact]
+    public void PayValidationAnswersUnpaidAndAPaidOneStillNeedsTheAlipayApp()
+    {
+        using (var pay = new PayServer(Settings.PayPort))
+        {
+            Data.Net_PayValidate = pay.Url + "/lightgame/app/pay/validate";
+            string answer = "unset";
+            MCallSDKFunction.getInstance().Call_WebPayValidate(e => answer = e);
+            Assert.True(EngineHost.RunUntil(() => answer != "unset", 300));
+            Assert.Equal("支付验证失败，请联系客服！", answer);
+
+            pay.Paid = true;
+            answer = "unset";
+            MCallSDKFunction.getInstance().Call_WebPayValidate(e => answer = e);
+            Assert.True(EngineHost.RunUntil(() => answer != "unset", 300));
+            Assert.Equal("未检测到支付宝，请先安装支付宝！", answer);
+        }
+    }
+
+    [Fact]
+    public void ShopLoginThenCouponCheckThenWriteOff()
+    {
+        using (var shop = new ShopServer(Settings.ShopPort, "<SHOP_SIGN_KEY>"))
+        {
+            shop.Accounts["shop01"] = new ShopServer.Account { Password = "pw01", UserCode = "U100", PlayerName = "店长", ChildCode = "C7", ChildName = "收银台" };
+            shop.Coupons["CP-2024"] = new ShopServer.Coupon { Name = "满100减10", Note = "限堂食" };
+            Data.Net_ShopServerURL = shop.Url;
+            new GameObject("MainWindow");
+            var common = MInterfaceCommon.mInstance;
+
+            string error = "unset";
+            common.Execute_LoginHandler("shop01", "bad", e => error = e);
+            Assert.Equal("用户名或密码错误", error);
+            common.Execute_LoginHandler("shop01", "pw01", e => error = e);
+            Assert.Null(error);
+            Assert.True(Data.IsOnlineStatus);
+            Assert.Equal("C7", MCallSDKData.getInstance().LoginInfo.shopchild.childcode);
+
+            // An unknown code goes to the error panel, as MMainManager shows it.
+            MCouponResults coupon = null;
+            common.Execute_CheckCouponHandler("CP-0000", (e, c) => { error = e; coupon = c; });
+            Assert.Equal("优惠券不存在", MErrorCode.Init(error).LabErrorInfo.text);
+
+            common.Execute_CheckCouponHandler("CP-2024", (e, c) => { error = e; coupon = c; });
+            Assert.Null(error);
+            RadioButtons.Result? choice = null;
+            MWriteOffManager panel = MWriteOffManager.Init(coupon, r => choice = r);
+            Assert.Equal("MainWindow", panel.transform.parent.name);
+            Assert.Equal("满100减10", panel.LabCouponName.text);
+            Assert.Equal("限堂食", panel.LabCouponNote.text);
+            Click(panel.BtnConfirm.transform);
+            Assert.Equal(RadioButtons.Result.CONFIRMED, choice);
+
+            string message = null;
+            common.Execute_UseCouponHandler("CP-2024", m => message = m);
+            Assert.Equal("核销成功", message);
+            Assert.True(shop.Coupons["CP-2024"].Used);
+            common.Execute_UseCouponHandler("CP-2024", m => message = m);
+            Assert.Equal("优惠券已核销", message);
+        }
+    }
+
+    [Fact]
+    public void LogoutAsksInADialogAndTheTestScreenShowsTips()
+    {
+        var window = new GameObject("MainWindow");
+        var mainGo = new GameObject("Panel_Main");
+        mainGo.SetActive(false);
+        var main = mainGo.AddComponent<MMainManager>();
+        main.BtnLogout = new GameObject("BtnLogout");
+        mainGo.SetActive(true);
+        Data.IsOnlineStatus = true;
+        EngineHost.RunUntil(() => false, 20);
+
+        Click(main.BtnLogout.transform);
+        MessageDialogWindow dialog = window.GetComponentInChildren<MessageDialogWindow>();
+        Assert.Equal("您是否要注销吗?", dialog.lblNote.text);
+        Assert.False(dialog.btnSubmit.gameObject.activeSelf);
+        Click(dialog.btnYes);
+        Assert.False(dialog.gameObject.activeSelf);
+        Assert.False(Data.IsOnlineStatus);
+        Assert.Equal(1, Data.LogoutStates);
+        Assert.False(mainGo.activeSelf);
+
+        // MyTest (the SDK test screen) shows a tip while T is held.
+        var testGo = new GameObject("MyTest");
+        testGo.SetActive(false);
+        testGo.AddComponent<MyTest>().UIMainWindow = window;
+        testGo.SetActive(true);
+        EngineHost.KeyDown(KeyCode.T);
+        EngineHost.Step();
+        EngineHost.KeyUp(KeyCode.T);
+        MessageTips tip = window.GetComponentInChildren<MessageTips>();
+        Assert.Equal("Test!!!!!！", tip.transform.Find("Window/LabelPopup").GetComponent<UILabel>().text);
+        Assert.True(EngineHost.RunUntil(() => tip == null, 300));
+    }
+}
