@@ -187,6 +187,21 @@ public class SdkTests : IDisposable
     }
 
     [Fact]
+    public void QrTextIsEncodedThenDecodedFromTheTexture()
+    {
+        Texture2D code = null;
+        BraveRix.QRCode.Encode("CP-2024", tex => code = tex, null, 0.15f, 256, 256);
+        Assert.NotNull(code);
+
+        var go = new GameObject("Decoder");
+        var decoder = go.AddComponent<DecodeByStaticPic>();
+        decoder.targetTex = code;
+        decoder.resultText = go.AddComponent<UnityEngine.UI.Text>();
+        decoder.Decode();
+        Assert.Equal("CP-2024", decoder.resultText.text);
+    }
+
+    [Fact]
     public void LogoutAsksInADialogAndTheTestScreenShowsTips()
     {
         var window = new GameObject("MainWindow");

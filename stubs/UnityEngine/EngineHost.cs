@@ -14,7 +14,7 @@ namespace UnityEngine
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<KeyValuePair<Object, float>> s_DestroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly List<AsyncOperation> s_Operations = new List<AsyncOperation>();
-        static readonly List<string> s_Log = new List<string>();
+        static readonly LogList s_Log = new LogList();
         static readonly Dictionary<(Type, string), MethodInfo> s_Methods = new Dictionary<(Type, string), MethodInfo>();
 
         public static bool QuitRequested { get; internal set; }
@@ -27,7 +27,7 @@ namespace UnityEngine
         internal static event Action Resetting;
         internal static Func<bool> IoPending;
 
-        internal static IEnumerable<GameObject> GameObjects { get { return s_GameObjects.ToArray(); } }
+        internal static IEnumerable<GameObject> GameObjects { get { return s_GameObjects.FindAll(g => !g.m_Destroyed); } }
 
         // ---- Host API ----
 
@@ -46,7 +46,7 @@ namespace UnityEngine
             Screen.Reset();
             Application.Reset();
             PlayerPrefs.Reset();
-            lock (s_Log) s_Log.Clear();
+            s_Log.Clear();
             QuitRequested = false;
         }
 
@@ -229,7 +229,6 @@ namespace UnityEngine
 
         internal static void QueueDestroy(Object obj, float atTime)
         {
-            foreach (KeyValuePair<Object, float> e in s_DestroyQueue) if (ReferenceEquals(e.Key, obj) && e.Value <= atTime) return;
             s_DestroyQueue.Add(new KeyValuePair<Object, float>(obj, atTime));
         }
 
@@ -239,6 +238,9 @@ namespace UnityEngine
             var due = s_DestroyQueue.FindAll(e => e.Value <= now);
             s_DestroyQueue.RemoveAll(e => e.Value <= now);
             foreach (KeyValuePair<Object, float> e in due) if (!e.Key.m_Destroyed) e.Key.DestroyNow();
+            // Destroyed objects leave the registries here, in one pass.
+            s_GameObjects.RemoveAll(g => g.m_Destroyed);
+            s_Behaviours.RemoveAll(b => b.m_Destroyed);
         }
 
         internal static void DestroyGameObject(GameObject go)
@@ -260,11 +262,7 @@ namespace UnityEngine
             }
             Transform p = go.transform.parent;
             if (p != null) p.m_Children.Remove(go.transform);
-            foreach (GameObject g in all)
-            {
-                g.m_Destroyed = true;
-                s_GameObjects.Remove(g);
-            }
+            foreach (GameObject g in all) g.m_Destroyed = true;
         }
 
         static void CollectTree(GameObject go, List<GameObject> into)
@@ -291,7 +289,6 @@ namespace UnityEngine
             StopCoroutines(b, co => true);
             if (b.m_Awoken && !b.m_Destroyed) Call(b, "OnDestroy");
             b.m_Destroyed = true;
-            s_Behaviours.Remove(b);
         }
 
         // ---- Coroutines ----
@@ -386,9 +383,29 @@ namespace UnityEngine
 
         // ---- Log ----
 
+        // Debug may be called from other threads (sockets, timers): the log locks, and enumerates a copy.
+        sealed class LogList : IList<string>
+        {
+            readonly List<string> m_Lines = new List<string>();
+            List<string> Copy() { lock (m_Lines) return new List<string>(m_Lines); }
+            public string this[int index] { get { lock (m_Lines) return m_Lines[index]; } set { lock (m_Lines) m_Lines[index] = value; } }
+            public int Count { get { lock (m_Lines) return m_Lines.Count; } }
+            public bool IsReadOnly { get { return false; } }
+            public void Add(string item) { lock (m_Lines) m_Lines.Add(item); }
+            public void Clear() { lock (m_Lines) m_Lines.Clear(); }
+            public bool Contains(string item) { lock (m_Lines) return m_Lines.Contains(item); }
+            public void CopyTo(string[] array, int index) { lock (m_Lines) m_Lines.CopyTo(array, index); }
+            public int IndexOf(string item) { lock (m_Lines) return m_Lines.IndexOf(item); }
+            public void Insert(int index, string item) { lock (m_Lines) m_Lines.Insert(index, item); }
+            public bool Remove(string item) { lock (m_Lines) return m_Lines.Remove(item); }
+            public void RemoveAt(int index) { lock (m_Lines) m_Lines.RemoveAt(index); }
+            public IEnumerator<string> GetEnumerator() { return Copy().GetEnumerator(); }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+        }
+
         internal static void WriteLog(string line)
         {
-            lock (s_Log) s_Log.Add(line);
+            s_Log.Add(line);
             Console.WriteLine(line);
         }
     }
