@@ -29,7 +29,7 @@ namespace PureMVC.Patterns.Observer
         /// <summary>
         /// The Facade of this notifier's core.
         /// </summary>
-        protected IFacade Facade
+        protected Patterns.Facade.Facade Facade
         {
             get
             {
@@ -37,7 +37,7 @@ namespace PureMVC.Patterns.Observer
                 {
                     throw new Exception(MULTITON_MSG);
                 }
-                return Patterns.Facade.Facade.GetInstance(MultitonKey, () => new Patterns.Facade.Facade(MultitonKey));
+                return (Patterns.Facade.Facade)Patterns.Facade.Facade.GetInstance(MultitonKey, () => new Patterns.Facade.Facade(MultitonKey));
             }
         }
     }
