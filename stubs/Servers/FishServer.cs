@@ -27,6 +27,8 @@ namespace Servers
         public long StartCoins = 10000;
         public int MatchBullets = 1000;
         public int SpawnMilliseconds = 3000, FishLifeMilliseconds = 60000;
+        // The clear-scene wave (SC_BETSTEP gamestep1 2, from alternating sides) every so often; 0 is never.
+        public int ClearSceneMilliseconds;
         // A hit catches its fish with the chance 1/rate, or always while SureCatch is set.
         public Random Random = new Random();
         public bool SureCatch;
@@ -39,8 +41,8 @@ namespace Servers
         readonly List<Seat> clients = new List<Seat>();
         readonly List<Fish> fishes = new List<Fish>();
         readonly DateTime start = DateTime.UtcNow;
-        int nextFishId;
-        Timer spawnTimer;
+        int nextFishId, waves;
+        Timer spawnTimer, waveTimer;
 
         class Seat
         {
@@ -71,12 +73,17 @@ namespace Servers
             {
                 spawnTimer = new Timer(state => { lock (gate) Spawn(); }, null, SpawnMilliseconds, SpawnMilliseconds);
             }
+            if (ClearSceneMilliseconds > 0)
+            {
+                waveTimer = new Timer(state => { lock (gate) ClearScene(); }, null, ClearSceneMilliseconds, ClearSceneMilliseconds);
+            }
             return this;
         }
 
         public void Dispose()
         {
             if (spawnTimer != null) spawnTimer.Dispose();
+            if (waveTimer != null) waveTimer.Dispose();
             listener.Stop();
             lock (gate)
             {
@@ -225,6 +232,17 @@ namespace Servers
                 {
                     if (c.inGame) Send(c, Msg.SC_SERVER_FISH, msg);
                 }
+            }
+        }
+
+        // The wave sweeps every fish off the scene.
+        void ClearScene()
+        {
+            fishes.Clear();
+            var step = new SRspGameStep { gamestep1 = 2, waveside = waves++ % 2 };
+            foreach (Seat c in clients)
+            {
+                if (c.inGame) Send(c, Msg.SC_BETSTEP, step);
             }
         }
 
