@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using AssetBundles;
+using LuaFramework;
 using Servers;
 using UnityEngine;
 using Xunit;
@@ -115,5 +116,29 @@ public class AssetBundleTests : IDisposable
         Assert.True(EngineHost.RunUntil(() => File.ReadAllBytes(Local("ab/shared")).SequenceEqual(served), 300, sleepMs: 2));
         string error;
         Assert.Equal(1, manager.GetLoadedAssetBundle("shared", out error).m_ReferencedCount);
+    }
+
+    [Fact]
+    public void ResourceManagerFetchesATextThroughItsDiskCache()
+    {
+        string served = Path.Combine(root, "web", TestGame.Name, "notice.txt");
+        Directory.CreateDirectory(Path.GetDirectoryName(served));
+        File.WriteAllText(served, "welcome");
+        var first = new GameObject("ResourceManager(Demo)").AddComponent<ResourceManager>();
+        Validate(first, web.Url);
+        TextAsset text = null;
+        first.LoadTextAssetResource("notice.txt", t => text = t);
+        Assert.True(EngineHost.RunUntil(() => text != null, 300, sleepMs: 2));
+        Assert.Equal("welcome", text.text);
+        Assert.True(first.CheckResourceLocalCache("notice.txt"));
+
+        // Gone from the server: a new manager reads the cached copy.
+        File.Delete(served);
+        var second = new GameObject("ResourceManager(Demo)").AddComponent<ResourceManager>();
+        Validate(second, web.Url);
+        text = null;
+        second.LoadTextAssetResource("notice.txt", t => text = t);
+        Assert.True(EngineHost.RunUntil(() => text != null, 300, sleepMs: 2));
+        Assert.Equal("welcome", text.text);
     }
 }
