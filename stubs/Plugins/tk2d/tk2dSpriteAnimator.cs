@@ -46,7 +46,12 @@ public class tk2dSpriteAnimator : MonoBehaviour
     public tk2dSpriteAnimationClip CurrentClip { get { return currentClip; } }
     public bool Playing { get { return playing; } }
 
-    public float ClipFps { get { return clipFps; } set { clipFps = value; } }
+    // 0 or less plays the clip at its own fps.
+    public float ClipFps
+    {
+        get { return clipFps; }
+        set { if (currentClip != null) clipFps = value > 0f ? value : currentClip.fps; }
+    }
 
     void Start()
     {
