@@ -212,8 +212,9 @@ namespace UnityEngine
 
         // As Unity's serializer does for a new script object: serialized fields are never null (strings
         // are "", arrays and lists empty, [Serializable] classes a fresh instance).
-        internal static void InitSerializedFields(object obj)
+        internal static void InitSerializedFields(object obj, int depth = 0)
         {
+            if (depth > 7) return;
             for (Type t = obj.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -223,8 +224,12 @@ namespace UnityEngine
                     if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false) || f.GetValue(obj) != null) continue;
                     if (ft == typeof(string)) f.SetValue(obj, "");
                     else if (ft.IsArray) f.SetValue(obj, Array.CreateInstance(ft.GetElementType(), 0));
-                    else if (ft.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
-                        f.SetValue(obj, Activator.CreateInstance(ft, true));
+                    else if (ft.IsClass)
+                    {
+                        object value = NewSerializable(ft);
+                        InitSerializedFields(value, depth + 1);
+                        f.SetValue(obj, value);
+                    }
                 }
             }
         }
@@ -259,13 +264,16 @@ namespace UnityEngine
                 foreach (object item in (IList)value) list.Add(CloneValue(item, map));
                 return list;
             }
-            if (type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
-            {
-                object copy = Activator.CreateInstance(type, true);
-                CopyFields(value, copy, map, typeof(object));
-                return copy;
-            }
-            return value;
+            object copy = NewSerializable(type);
+            CopyFields(value, copy, map, typeof(object));
+            return copy;
+        }
+
+        // As Unity's serializer makes a [Serializable] class: by its parameterless constructor, or without one.
+        static object NewSerializable(Type type)
+        {
+            return type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                ? Activator.CreateInstance(type, true) : System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
         }
     }
 }
