@@ -21,6 +21,8 @@ namespace UnityEngine
         // The ports of the shop server and the pay validation stand-ins (stubs/Servers).
         public static int ShopPort { get; set; } = int.Parse(Env("BRAVERIX_SHOP_PORT") ?? "8482");
         public static int PayPort { get; set; } = int.Parse(Env("BRAVERIX_PAY_PORT") ?? "8483");
+        // The port of the Fishing3D game server stand-in (stubs/Servers).
+        public static int FishPort { get; set; } = int.Parse(Env("BRAVERIX_FISH_PORT") ?? "8481");
         // Host map for URLs and sockets: "host[:port]=127.0.0.1:port,...".
         public static Dictionary<string, string> Hosts { get; set; } = ParseHosts(Env("BRAVERIX_HOSTS"));
 
