@@ -32,10 +32,13 @@ end";
         public static void Register(LuaState state, MonoBehaviour mb)
         {
             behaviour = mb;
-            state.Load(Encoding.UTF8.GetBytes(Chunk), "@LuaCoroutine.lua");
-            state.PushWrapped(Wait);
-            state.Call(1, 1);
-            resume = new LuaFunction(state.lua.Ref(KeraLua.LuaRegistry.Index), state);
+            lock (state.sync)
+            {
+                state.Load(Encoding.UTF8.GetBytes(Chunk), "@LuaCoroutine.lua");
+                state.PushWrapped(Wait);
+                state.Call(1, 1);
+                resume = new LuaFunction(state.lua.Ref(KeraLua.LuaRegistry.Index), state);
+            }
         }
 
         static int Wait(IntPtr L)

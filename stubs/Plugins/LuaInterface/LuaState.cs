@@ -61,6 +61,9 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
 
         protected IntPtr L;
         internal Lua lua;
+        // Setup runs on LuaManager's worker thread: Dispose waits for the call in progress, and a call after it fails
+        // in C# (lua is null) instead of in the closed native state.
+        internal readonly object sync = new object();
         readonly List<KeraLua.LuaFunction> callbacks = new List<KeraLua.LuaFunction>();
         readonly Dictionary<Type, int> classRefs = new Dictionary<Type, int>();
         readonly Dictionary<int, object> objects = new Dictionary<int, object>();
@@ -110,12 +113,15 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
 
         public void OpenLibs(LuaCSFunction open)
         {
-            open(L);
+            lock (sync)
+            {
+                open(L);
+            }
         }
 
-        public void LuaSetTop(int newTop) { lua.SetTop(newTop); }
-        public void LuaGetField(int index, string key) { lua.GetField(index, key); }
-        public void LuaSetField(int index, string key) { lua.SetField(index, key); }
+        public void LuaSetTop(int newTop) { lock (sync) lua.SetTop(newTop); }
+        public void LuaGetField(int index, string key) { lock (sync) lua.GetField(index, key); }
+        public void LuaSetField(int index, string key) { lock (sync) lua.SetField(index, key); }
 
         public int LuaGC(LuaGCOptions what, int data = 0)
         {
@@ -181,32 +187,38 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
 
         public void BeginModule(string name)
         {
-            if (name == null)
+            lock (sync)
             {
-                lua.PushGlobalTable();
-            }
-            else
-            {
-                lua.GetSubTable(-1, name);
+                if (name == null)
+                {
+                    lua.PushGlobalTable();
+                }
+                else
+                {
+                    lua.GetSubTable(-1, name);
+                }
             }
         }
 
-        public void EndModule() { lua.Pop(1); }
+        public void EndModule() { lock (sync) lua.Pop(1); }
 
         public void BeginClass(Type t, Type baseType, string name = null)
         {
-            PushClass(GetClassRef(t));
-            if (baseType != null)
+            lock (sync)
             {
-                lua.PushString(".base");
-                PushClass(GetClassRef(baseType));
-                lua.RawSet(-3);
+                PushClass(GetClassRef(t));
+                if (baseType != null)
+                {
+                    lua.PushString(".base");
+                    PushClass(GetClassRef(baseType));
+                    lua.RawSet(-3);
+                }
+                lua.PushCopy(-1);
+                lua.SetField(-3, name ?? t.Name);
             }
-            lua.PushCopy(-1);
-            lua.SetField(-3, name ?? t.Name);
         }
 
-        public void EndClass() { lua.Pop(1); }
+        public void EndClass() { lock (sync) lua.Pop(1); }
         public void BeginEnum(Type t) { BeginClass(t, null); }
         public void EndEnum() { EndClass(); }
         public void BeginStaticLibs(string name) { BeginModule(name); }
@@ -214,24 +226,33 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
 
         public void BeginPreLoad()
         {
-            lua.GetGlobal("package");
-            lua.GetField(-1, "preload");
-            lua.Remove(-2);
+            lock (sync)
+            {
+                lua.GetGlobal("package");
+                lua.GetField(-1, "preload");
+                lua.Remove(-2);
+            }
         }
 
-        public void EndPreLoad() { lua.Pop(1); }
+        public void EndPreLoad() { lock (sync) lua.Pop(1); }
 
         public void RegFunction(string name, LuaCSFunction func)
         {
-            lua.PushString(name);
-            PushWrapped(func);
-            lua.RawSet(-3);
+            lock (sync)
+            {
+                lua.PushString(name);
+                PushWrapped(func);
+                lua.RawSet(-3);
+            }
         }
 
         public void RegVar(string name, LuaCSFunction get, LuaCSFunction set)
         {
-            RegAccessor(".get", name, get);
-            RegAccessor(".set", name, set);
+            lock (sync)
+            {
+                RegAccessor(".get", name, get);
+                RegAccessor(".set", name, set);
+            }
         }
 
         void RegAccessor(string table, string name, LuaCSFunction func)
@@ -250,15 +271,18 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
 
         public virtual void Dispose()
         {
-            if (lua == null)
+            lock (sync)
             {
-                return;
+                if (lua == null)
+                {
+                    return;
+                }
+                lock (states) states.Remove(L);
+                lua.Close();
+                lua = null;
+                objects.Clear();
+                objectIds.Clear();
             }
-            lock (states) states.Remove(L);
-            lua.Close();
-            lua = null;
-            objects.Clear();
-            objectIds.Clear();
         }
 
         internal void Load(byte[] buffer, string chunkName)
