@@ -5,6 +5,10 @@ public class UIRoot : MonoBehaviour
 {
     public int manualWidth = 1280;
     public int manualHeight = 720;
+
+    // As NGUI's fixed-size root: the UI spans 2 world units of height, so its units are the manual height's pixels.
+    void Awake() { Update(); }
+    void Update() { transform.localScale = Vector3.one * (2f / manualHeight); }
 }
 
 public class UIPanel : MonoBehaviour
