@@ -23,6 +23,8 @@ namespace LuaInterface
             l.RawGetInteger(LuaRegistry.Index, reference);
         }
 
+        internal LuaState State { get { return luaState; } }
+
         internal IntPtr Pointer
         {
             get
@@ -156,12 +158,10 @@ namespace LuaInterface
     /// <summary>Builds a delegate of any registered type that calls a Lua function (DelegateFactory's helper).</summary>
     public static class LuaDelegate
     {
-        // The same function (and self) gives the same delegate, so `event - func` removes what `event + func` added.
-        static readonly Dictionary<string, Delegate> made = new Dictionary<string, Delegate>();
-
         public static T Create<T>(LuaFunction func, LuaTable self) where T : Delegate
         {
             string key = string.Format("{0}|{1}|{2}", typeof(T).FullName, func.Pointer, self != null ? self.Pointer : IntPtr.Zero);
+            Dictionary<string, Delegate> made = func.State.delegates;
             Delegate d;
             lock (made)
             {

@@ -65,6 +65,8 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
         readonly Dictionary<Type, int> classRefs = new Dictionary<Type, int>();
         readonly Dictionary<int, object> objects = new Dictionary<int, object>();
         readonly Dictionary<object, int> objectIds = new Dictionary<object, int>(new ObjectComparer());
+        // The same Lua function (and self) gives the same delegate, so `event - func` removes what `event + func` added.
+        internal readonly Dictionary<string, Delegate> delegates = new Dictionary<string, Delegate>();
         readonly int wrapRef, newClassRef, uboxRef;
         int nextId;
 

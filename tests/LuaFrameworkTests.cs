@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Text;
+using BraveRix;
+using LuaFramework;
+using LuaInterface;
+using Servers;
+using UnityEngine;
+using Xunit;
+
+// The Lua framework as StartLuaFrameworkCommand, CheckResUpdateCommand and LoadSceneCommand start it, on the test
+// game whose code bundle holds Lua/Main.lua.
+public class LuaFrameworkTests : IDisposable
+{
+    readonly string root = Path.Combine(Path.GetTempPath(), "lua-" + Guid.NewGuid().ToString("N"));
+    readonly WebServer web;
+
+    public LuaFrameworkTests()
+    {
+        EngineHost.Reset();
+        Settings.PersistentDataPath = Path.Combine(root, "persistent");
+        TestGame.Build(Path.Combine(root, "web"), File.ReadAllText(Path.Combine("Lua", "Main.lua")));
+        web = new WebServer(Path.Combine(root, "web"), Settings.WebPort);
+        LuaHelper.Managers = new Managers();
+    }
+
+    public void Dispose()
+    {
+        web.Dispose();
+        EngineHost.Reset();
+        Directory.Delete(root, true);
+    }
+
+    LuaManager Boot()
+    {
+        ResourceManager rm = LuaHelper.AddResourceManager(TestGame.Name);
+        bool updated = false, started = false;
+        rm.OnEnd = () => updated = true;
+        rm.Validation(web.Url, TestGame.Name);
+        Assert.True(EngineHost.RunUntil(() => updated, 3000, sleepMs: 2));
+
+        LuaManager lua = LuaHelper.GetLuaManager();
+        lua.AddLuaPath(TestGame.Name);
+        lua.AddLuaBundle(TestGame.Name);
+        lua.StartLua(1, TestGame.Name, 1024, ok => started = ok);
+        Assert.True(EngineHost.RunUntil(() => started, 600, sleepMs: 2));
+        return lua;
+    }
+
+    [Fact]
+    public void MainRunsAndCallsBackAndALuaFunctionIsCalledAsADelegate()
+    {
+        LuaManager lua = Boot();
+        Assert.NotNull(LuaHelper.GetAudioManager(TestGame.Name));
+        Assert.NotNull(lua.CreateLuaTable());
+
+        LuaNetServices net = LuaHelper.GetNetworkManager().GetNetServicesInstance(TestGame.Name);
+        net.OnLuaDispatchPacket(new LuaNetCmdPack { msgID = 1, msgPack = new LuaByteBuffer(Encoding.UTF8.GetBytes(TestGame.Name)) });
+        Assert.Null(LuaHelper.GetAudioManager(TestGame.Name));
+    }
+
+    [Fact]
+    public void BindingsReachBaseClassMembersTurnErrorsIntoMessagesAndScriptsAreFoundOnTheGamePath()
+    {
+        LuaManager lua = Boot();
+        LuaTable result = lua.GetFunction("CheckBindings").Invoke<string, LuaTable>(TestGame.Name);
+        Assert.Equal(TestGame.Name, result["name"]);
+        Assert.Equal(true, result["same"]);
+        Assert.Contains("AssetBundles.AssetBundleValidationOperation expected", (string)result["wrongSelf"]);
+        Assert.Contains(new ArgumentNullException("key").Message, (string)result["thrown"]);
+        Assert.Contains("no such script", Assert.Throws<LuaException>(() => lua.GetFunction("Fail").Call("no such script")).Message);
+
+        string dir = AssetBundles.Utility.GetGameCodePathLocation(Application.persistentDataPath, TestGame.Name, false);
+        Directory.CreateDirectory(dir + "/ui");
+        File.WriteAllText(dir + "/ui/panel.lua.bytes", "");
+        Assert.Equal(dir + "/ui/panel.lua", LuaFileUtils.Instance.FindFile("UI/Panel"));
+        lua.RemoveLuaPath(TestGame.Name);
+        Assert.Null(LuaFileUtils.Instance.FindFile("UI/Panel"));
+    }
+}
