@@ -15,7 +15,7 @@ namespace LuaInterface
         // Class tables are the metatables of their instances; `.get`/`.set` hold the RegVar accessors and
         // `.base` the base class, walked by __index/__newindex as tolua does.
         const string Boot = @"
-local collect, searcher, log = ...
+local collect, searcher, log, tostr = ...
 local rawget, getmetatable, type, error, select, tostring = rawget, getmetatable, type, error, select, tostring
 local ERR = {}
 debug.getregistry().tolua_error = ERR
@@ -44,9 +44,9 @@ local function newindex(t, k, v)
   error('field or property ' .. tostring(k) .. ' does not exist', 2)
 end
 local static = {__index = index, __newindex = newindex}
-collect = wrap(collect)
+collect, tostr = wrap(collect), wrap(tostr)
 local function newclass(name)
-  return setmetatable({['.get'] = {}, ['.set'] = {}, __index = index, __newindex = newindex, __gc = collect, __name = name}, static)
+  return setmetatable({['.get'] = {}, ['.set'] = {}, __index = index, __newindex = newindex, __gc = collect, __tostring = tostr, __name = name}, static)
 end
 table.insert(package.searchers, 2, wrap(searcher))
 log = wrap(log)
@@ -81,7 +81,8 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
             PushCallback(Collect);
             PushCallback(Searcher);
             PushCallback(Log);
-            Call(3, 3);
+            PushCallback(ToLua.op_ToString);
+            Call(4, 3);
             uboxRef = lua.Ref(LuaRegistry.Index);
             newClassRef = lua.Ref(LuaRegistry.Index);
             wrapRef = lua.Ref(LuaRegistry.Index);
