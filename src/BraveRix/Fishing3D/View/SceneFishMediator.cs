@@ -1,5 +1,5 @@
 using UnityEngine;
-using PureMVC.Patterns;
+using PureMVC.Patterns.Mediator;
 using PureMVC.Interfaces;
 using BraveRix.Fishing3D.Model;
 using FishNetMsgProtocol;
@@ -191,7 +191,7 @@ namespace BraveRix.Fishing3D.View
         #region Cmd
         void OnServerMessage(NetCmdPack cmdPack)
         {
-            switch (cmdPack.msgID)
+            switch ((NetMsgType)cmdPack.msgID)
             {
                 case NetMsgType.ID_GAME_MSG_SelectDeskAck:
                     {
