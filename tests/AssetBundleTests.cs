@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using AssetBundles;
+using Utility = AssetBundles.Utility;
 using LuaFramework;
 using Servers;
 using UnityEngine;
