@@ -15,6 +15,7 @@ namespace UnityEngine
         static AssetBundle() { EngineHost.Resetting += () => UnloadAllAssetBundles(true); }
 
         readonly Dictionary<string, byte[]> m_Entries = new Dictionary<string, byte[]>();
+        readonly Dictionary<string, string> m_Names = new Dictionary<string, string>();
         readonly Dictionary<string, Object> m_Assets = new Dictionary<string, Object>();
         string m_Key;
 
@@ -55,7 +56,9 @@ namespace UnityEngine
                         if (entry.FullName.EndsWith("/")) continue;
                         var data = new MemoryStream();
                         using (Stream s = entry.Open()) s.CopyTo(data);
-                        bundle.m_Entries[entry.FullName.Replace('\\', '/').ToLowerInvariant()] = data.ToArray();
+                        string path = entry.FullName.Replace('\\', '/');
+                        bundle.m_Entries[path.ToLowerInvariant()] = data.ToArray();
+                        bundle.m_Names[path.ToLowerInvariant()] = path;
                     }
                 }
             }
@@ -93,7 +96,7 @@ namespace UnityEngine
             Object asset;
             if (!m_Assets.TryGetValue(key, out asset) || !asset)
             {
-                asset = AssetFiles.Read(key, m_Entries[key], Resolve);
+                asset = AssetFiles.Read(m_Names[key], m_Entries[key], Resolve);
                 if (asset != null) m_Assets[key] = asset;
             }
             return asset;

@@ -270,7 +270,7 @@ namespace UnityEngine
         }
 
         // As Unity's serializer makes a [Serializable] class: by its parameterless constructor, or without one.
-        static object NewSerializable(Type type)
+        internal static object NewSerializable(Type type)
         {
             return type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
                 ? Activator.CreateInstance(type, true) : System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);

@@ -1,8 +1,8 @@
 -- The Fishing3D game's Lua part (test content): loads the game's assets, joins the room server, sits at a desk
 -- and tells the C# side when the scene is ready; QuitScene leaves it.
 local GameName = "Fishing3D"
--- The room server's address as the game has it; a host map points it at the server on this machine.
-local ServerHost, ServerPort = "203.0.113.10", 9000
+-- The room server: the stand-in on this machine, at the port the BRAVERIX_FISH_PORT setting gives.
+local ServerHost, ServerPort = "127.0.0.1", tonumber(os.getenv("BRAVERIX_FISH_PORT") or "8481")
 local CS_LOGIN, SC_LOGIN, CS_SELECT_DESK = 1001, 1002, 1005
 
 local Assets = { "FTurretPanel", "FSkillPanel", "FBubblePanel", "FDropGoldPanel", "FDropScoreCardPanel", "Turret",
