@@ -1,18 +1,14 @@
-using System.Diagnostics;
-
 namespace BraveRix
 {
     /// <summary>
-    /// Milliseconds since start-up. Read on the main thread and the network threads alike, so it
-    /// keeps no state that a read could tear.
+    /// Milliseconds since start-up on the engine's clock. Read on the main thread and the network
+    /// threads alike: it only reads one float, which a read cannot tear.
     /// </summary>
     public static class GlobalTimer
     {
-        private static readonly Stopwatch stopwatch = Stopwatch.StartNew();
-
         public static uint Ticks
         {
-            get { return (uint)stopwatch.ElapsedMilliseconds; }
+            get { return (uint)(UnityEngine.Time.realtimeSinceStartup * 1000); }
         }
     }
 }
