@@ -2,7 +2,7 @@ namespace BraveRix
 {
     /// <summary>
     /// Milliseconds since start-up on the engine's clock. Read on the main thread and the network
-    /// threads alike; a float read cannot tear.
+    /// threads alike: it only reads one float, which a read cannot tear.
     /// </summary>
     public static class GlobalTimer
     {
