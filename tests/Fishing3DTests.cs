@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using BraveRix;
 using BraveRix.Fishing3D;
 using BraveRix.Fishing3D.View;
@@ -49,6 +50,9 @@ public class Fishing3DTests : IDisposable
         if (configure != null) configure(server);
         server.Start();
 
+        // The device interface initialises once per process and then answers "done" at once; a fresh app start
+        // in this process gets a fresh one, as the app's own first start has.
+        typeof(MInterfaceDefault).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         AppMain.Initialize();
         AppFacade.Instance.RegisterMediator(recorder);
         AppFacade.Instance.SendNotification("CheckResUpdate", new CheckResUpdateVO(web.Url, new GameInfoVO(Fishing3DGame.ID, Fishing3DGame.Name)));
@@ -119,9 +123,11 @@ public class Fishing3DTests : IDisposable
         EngineHost.Step();
     }
 
+    // A click on an NGUI button (no touch, so no shot goes with it).
     static void Click(GameObject button)
     {
-        Touch(UICamera.mainCamera.WorldToScreenPoint(button.transform.position));
+        UICamera.Notify(button, "OnClick", null);
+        EngineHost.Step();
     }
 
     // A second player at the desk, on its own connection; what the server sends it is kept.
@@ -238,32 +244,43 @@ public class Fishing3DTests : IDisposable
     }
 
     [Fact]
-    public void TheLockSkillLocksTheBestFishAndShootsItDown()
+    public void TheLockSkillLocksTheBestFishThenTheOneTouchedAndShootsItDown()
     {
         StartGame(s => s.SureCatch = true);
-        Fish fish = null;
-        Wait(() => (fish = OnScreen(1)) != null, 900);
+        Fish best = null, touched = null;
+        Wait(() => (best = OnScreen(1)) != null && (touched = OnScreen(0)) != null, 900);
         Transform skills = UI("FSkillPanel(Clone)/Parent/SkillMenu/SkillParent").transform;
         Click(skills.Find("SkillMenuBtn").gameObject);
         EngineHost.RunUntil(() => false, 15);
+        // Child 4 is the lock (ID 4): it locks the fish of the highest type on the screen.
         Click(skills.GetChild(4).Find("SkillButton").gameObject);
-        Assert.Same(fish, Turrets.GetTurret(0).LockedFish);
-        Wait(() => fish.Catched);
-        Assert.Contains(recorder.Bodies("Fishing3D.CatchedFish"), caught => ((CatchedFishVO)caught).fish == fish);
+        Assert.Same(best, Turrets.GetTurret(0).LockedFish);
+        // While locked, a touch locks the fish nearest to it.
+        EngineHost.Touch(touched.ScreenPos, TouchPhase.Began);
+        EngineHost.Step();
+        Assert.Same(touched, Turrets.GetTurret(0).LockedFish);
+        Wait(() => touched.Catched);
+        Assert.Contains(recorder.Bodies("Fishing3D.CatchedFish"), caught => ((CatchedFishVO)caught).fish == touched);
     }
 
     [Fact]
-    public void AnotherPlayersShotFiresTheirTurret()
+    public void AnotherPlayersShotsFireTheirTurretAndTheirLockFindsTheFishById()
     {
         StartGame();
         LuaNetServices other = Join("bob", new List<LuaNetCmdPack>());
-        other.SendProtoBufPacket((ushort)NetMsgType.SC_OPT_TURRET_FIRE, new CustomOperation
+        Action<int, int> fire = (fishId, skillState) => other.SendProtoBufPacket((ushort)NetMsgType.SC_OPT_TURRET_FIRE, new CustomOperation
         {
             seatIndex = 1, optType = CustomOperationType.TurretFire,
-            turretFire = new COptPTurretFire { x = 0.5f, y = 0.2f, betStep = 1, fishId = -1, skillState = 0 },
+            turretFire = new COptPTurretFire { x = 0.5f, y = 0.2f, betStep = 1, fishId = fishId, skillState = skillState },
         });
+        fire(-1, 0);
         Wait(() => Turrets.GetTurret(1).BulletPool.Count == 1);
         Assert.Equal(0, Turrets.GetTurret(0).BulletPool.Count);
+
+        Wait(() => Fishes.GetAllFish().Length == 4);
+        Fish fish = Fishes.GetAllFish()[3];
+        fire(fish.FishID, (int)SkillType.Lock);
+        Wait(() => Turrets.GetTurret(1).LockedFish == fish);
     }
 
     [Fact]
