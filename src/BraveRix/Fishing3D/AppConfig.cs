@@ -87,7 +87,9 @@ namespace BraveRix.Fishing3D
             }
 
             // Every connect starts a new loop but keeps only the latest handle. OnDisconnect must
-            // run before the next OnConnect for the older loop to be stopped.
+            // run before the next OnConnect for the older loop to be stopped. A timed-out link's
+            // flag is cleared, so the new loop starts as the first one does.
+            isNormalHearbeat = true;
             hearbeatCoroutine = Utility.StartCoroutine(HearbeatCoroutine());
         }
 
