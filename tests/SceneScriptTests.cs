@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using BraveRix;
 using BraveRix.Electric;
+using BraveRix.Fishing3D;
 using BraveRix.QRCodeDemo;
 using BraveRix.UnityDemo;
 using PureMVC.Patterns.Facade;
@@ -246,5 +247,49 @@ public class SceneScriptTests
         demo.resetBtn.gameObject.SetActive(true);
         UICamera.Notify(demo.stopBtn.gameObject, "OnClick", null);
         Assert.False(demo.resetBtn.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void TTurretsMirrorsTheDesignTurretAndItsBulletsOnTheScreen()
+    {
+        OnScreen(2340, 1080, () =>
+        {
+            var turrets = Start<T_Turrets>();
+            new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+            Singleton<SceneRuntime>.Instance.Dispose();
+            Func<string, Vector3, Transform> turret = (name, position) =>
+            {
+                var t = new GameObject(name).transform;
+                t.position = position;
+                return t;
+            };
+            Func<string, Transform> bullet = name =>
+            {
+                var b = new GameObject(name).AddComponent<T_Bullet>().transform;
+                b.SetParent(new GameObject(name + "s").transform);
+                b.gameObject.SetActive(false);
+                return b;
+            };
+            turrets.bulletCollisionBorder = new GameObject("Border").transform;
+            turrets.devTurret = turret("DevTurret", new Vector3(100f, -300f, 0f));
+            turrets.devTurretGun = turret("DevGun", new Vector3(100f, -300f, 0f));
+            turrets.devTurretGun.up = new Vector3(0.6f, 0.8f, 0f);
+            turrets.fitTurret = turret("FitTurret", Vector3.zero);
+            turrets.fitTurretGun = turret("FitGun", Vector3.zero);
+            turrets.devBullet = bullet("DevBullet");
+            turrets.fitBullet = bullet("FitBullet");
+            EngineHost.Step();
+            // x by (2340/1280) * (720/1080) = 1.21875; y stays.
+            Near(new Vector3(121.875f, -300f, 0f), turrets.fitTurret.position);
+            Near(new Vector3(0.6f * 1.21875f, 0.8f, 0f).normalized, turrets.fitTurretGun.up);
+
+            Press(KeyCode.Space);
+            for (int i = 0; i < 30; i++) EngineHost.Step();
+            Transform dev = turrets.devBullet.parent.Cast<Transform>().Single(t => t.gameObject.activeSelf);
+            Transform fit = turrets.fitBullet.parent.Cast<Transform>().Single(t => t.gameObject.activeSelf);
+            Assert.InRange(Vector3.Distance(dev.position, turrets.devTurretGun.position), 0.25f, 0.35f);
+            Near(Singleton<SceneRuntime>.Instance.GetUIFitPosition(dev.position), fit.position);
+            Singleton<SceneRuntime>.Instance.Dispose();
+        });
     }
 }
