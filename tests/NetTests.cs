@@ -5,9 +5,12 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using BraveRix;
+using BraveRix.Fishing3D.Model;
+using LuaFramework;
+using LuaInterface;
 using FishNetMsgProtocol;
-using ProtoBuf;
 using Servers;
+using UnityEngine;
 using Xunit;
 
 public class NetTests
@@ -47,66 +50,93 @@ public class NetTests
         listener.Stop();
     }
 
-    class Observer : INetServicesObserver
+    // The Fishing3D service as the game's Lua makes it: through the NetworkManager of the started app.
+    [Fact]
+    public void Fishing3DServiceTalksToTheGameServerInCSharpAndLua()
     {
-        public readonly List<object> log = new List<object>();
-        public Dictionary<ushort, Func<byte[], IExtensible>> MsgIdFuncDict { get; } = new Dictionary<ushort, Func<byte[], IExtensible>>
+        EngineHost.Reset();
+        var server = new FishServer(0) { SpawnMilliseconds = 0, SureCatch = true }.Start();
+        try
         {
-            { (ushort)MsgServerCommonProtocol.NetMsgType.SC_HEART_BEAT, b => b.PackDeserialize<MsgServerCommonProtocol.ReqHeartbeat>() },
-            { (ushort)NetMsgType.SC_SELECT_DESK, b => b.PackDeserialize<SRspSelectDesk>() },
-            { (ushort)NetMsgType.SC_SERVER_FISH, b => b.PackDeserialize<SRspServerFish>() },
-            { (ushort)NetMsgType.SC_BULLET_COLLISION, b => b.PackDeserialize<SRspBulletCollision>() },
-            { (ushort)NetMsgType.SC_OPT_TURRET_FIRE, b => b.PackDeserialize<CustomOperationMsgProtocol.CustomOperation>() },
-        };
-        public List<ushort> LuaMsgIDWhiteList { get; } = new List<ushort>();
-        public void OnConnect(int count) { log.Add("connect " + count); }
-        public void OnDisconnect(int code) { log.Add("disconnect " + code); }
-        public void OnReceivePacket(NetCmdPack pack) { log.Add(pack.msgPack); }
-        public T Last<T>() { return log.OfType<T>().LastOrDefault(); }
+            Assert.NotNull(AppMain.Instance);
+            LuaNetServices net = LuaHelper.GetNetworkManager().CreateNetServicesInstance("Fishing3D");
+            var cs = new List<NetCmdPack>();
+            var lua = new List<LuaNetCmdPack>();
+            var events = new List<string>();
+            net.OnReceivePacket = cs.Add;
+            net.OnLuaDispatchPacket = lua.Add;
+            net.OnConnect += count => events.Add("connect " + count);
+            net.OnDisconnect += code => events.Add("disconnect " + code);
+            Func<NetMsgType, NetCmdPack> got = id => cs.LastOrDefault(p => p.msgID == (ushort)id);
+
+            net.ConnectServer("127.0.0.1", server.Port);
+            Assert.True(EngineHost.RunUntil(() => events.Count > 0, sleepMs: 2));
+            net.SendLuaPacket((ushort)NetMsgType.CS_LOGIN, new LuaByteBuffer(NetServices.PackSerialize(new CReqLogin { usercode = "lua" })));
+            net.SendEmptyPacket((ushort)NetMsgType.CS_SELECT_DESK);
+            net.SendEmptyPacket((ushort)NetMsgType.CS_HAD_INGAME);
+            Assert.True(EngineHost.RunUntil(() => got(NetMsgType.SC_SERVER_FISH) != null, sleepMs: 2));
+
+            // Decoded in C# and cached under the IDs the game reads; the white-listed ones go to Lua too.
+            Assert.Equal("lua", NetworkDataModel.Get<SRspSelectDesk>(NetMsgType.ID_GAME_MSG_SelectDeskAck).players.Single().nick);
+            Assert.NotEmpty(NetworkDataModel.Get<SRspUnlockPaoDef>(NetMsgType.ID_GAME_MSG_UnlockPaoDef).steps);
+            Assert.Equal(new[] { NetMsgType.SC_LOGIN, NetMsgType.SC_ROOM_SETTING, NetMsgType.SC_SELECT_DESK }, lua.Select(p => (NetMsgType)p.msgID).ToArray());
+            Assert.Equal("lua", lua[0].msgPack.buffer.PackDeserialize<SRspLogin>().playernick);
+
+            int fish = ((SRspServerFish)got(NetMsgType.SC_SERVER_FISH).msgPack).fishid;
+            net.SendProtoBufPacket((ushort)NetMsgType.CS_BULLET_COLLISION, new CReqBulletCollision { bulletid = 0, fishid = fish, betstep = 2 });
+            Assert.True(EngineHost.RunUntil(() => got(NetMsgType.SC_BULLET_COLLISION) != null, sleepMs: 2));
+            var hit = (SRspBulletCollision)got(NetMsgType.SC_BULLET_COLLISION).msgPack;
+            Assert.Equal(new[] { 0, 0, fish }, new[] { hit.seatindex, hit.bulletid, hit.fishid });
+            Assert.True(hit.thisWinScore > 0);
+
+            // 12 s of game time: the observer's 5 s heartbeat is answered each time, so the link stays up.
+            EngineHost.RunUntil(() => false, 360, sleepMs: 1);
+            Assert.Equal(2, cs.Count(p => p.msgID == (ushort)MsgServerCommonProtocol.NetMsgType.SC_HEART_BEAT));
+            Assert.Equal(new[] { "connect 0" }, events);
+
+            server.Dispose();
+            Assert.True(EngineHost.RunUntil(() => events.Count > 1, sleepMs: 2));
+            EngineHost.RunUntil(() => false, 10, sleepMs: 2);
+            Assert.Equal(new[] { "connect 0", "disconnect 3" }, events);
+        }
+        finally
+        {
+            server.Dispose();
+            AppMain.Dispose();
+            EngineHost.Reset();
+        }
     }
 
+    // A heartbeat left unanswered drops the link with code 8; a reconnect starts its heartbeat afresh.
     [Fact]
-    public void NetServicesPlayAtTheGameServer()
+    public void AMissedHeartbeatDropsTheLinkAndAReconnectRecovers()
     {
-        var server = new FishServer(0) { SpawnMilliseconds = 0, SureCatch = true }.Start();
-        Observer a = new Observer(), b = new Observer();
-        NetServices na = new NetServices("a", a), nb = new NetServices("b", b);
-        Action frame = () => { na.Update(); nb.Update(); };
-        na.ConnectServer("127.0.0.1", server.Port);
-        nb.ConnectServer("127.0.0.1", server.Port);
-        WaitFor(() => a.log.Contains("connect 0") && b.log.Contains("connect 0"), frame);
-
-        na.SendProtoBufPacket((ushort)NetMsgType.CS_LOGIN, new CReqLogin { usercode = "a" });
-        na.SendEmptyPacket((ushort)NetMsgType.CS_SELECT_DESK);
-        na.SendEmptyPacket((ushort)MsgServerCommonProtocol.NetMsgType.SC_HEART_BEAT);
-        WaitFor(() => a.Last<MsgServerCommonProtocol.ReqHeartbeat>() != null, frame);
-        nb.SendEmptyPacket((ushort)NetMsgType.CS_SELECT_DESK);
-        WaitFor(() => b.Last<SRspSelectDesk>() != null, frame);
-        Assert.Equal(new[] { "a:0", ":1" }, b.Last<SRspSelectDesk>().players.Select(p => p.nick + ":" + p.seatindex));
-
-        na.SendEmptyPacket((ushort)NetMsgType.CS_HAD_INGAME);
-        WaitFor(() => a.Last<SRspServerFish>() != null, frame);
-        int fish = a.Last<SRspServerFish>().fishid;
-        na.SendProtoBufPacket((ushort)NetMsgType.CS_BULLET_COLLISION, new CReqBulletCollision { bulletid = 0, fishid = fish, betstep = 5 });
-        WaitFor(() => b.Last<SRspBulletCollision>() != null, frame);
-        SRspBulletCollision hit = b.Last<SRspBulletCollision>();
-        Assert.Equal(new[] { 0, 0, fish, 5 * hit.fishrate }, new[] { hit.seatindex, hit.bulletid, hit.fishid, hit.thisWinScore });
-        Assert.True(hit.fishrate > 1);
-        Assert.Equal(10000 - 5 + hit.thisWinScore, hit.centerscore);
-
-        nb.SendProtoBufPacket((ushort)NetMsgType.SC_OPT_TURRET_FIRE, new CustomOperationMsgProtocol.CustomOperation
+        EngineHost.Reset();
+        var mute = new TcpListener(IPAddress.Loopback, 0);
+        mute.Start();
+        var server = new FishServer(0) { SpawnMilliseconds = 0 }.Start();
+        try
         {
-            seatIndex = 1, optType = CustomOperationMsgProtocol.CustomOperationType.SwitchBetStep,
-            switchBetStep = new CustomOperationMsgProtocol.COptSwitchBetStep { betStep = 2 },
-        });
-        WaitFor(() => a.Last<CustomOperationMsgProtocol.CustomOperation>() != null, frame);
-        Assert.Null(b.Last<CustomOperationMsgProtocol.CustomOperation>());
+            Assert.NotNull(AppMain.Instance);
+            LuaNetServices net = LuaHelper.GetNetworkManager().CreateNetServicesInstance("Fishing3D");
+            var events = new List<string>();
+            net.OnConnect += count => events.Add("connect " + count);
+            net.OnDisconnect += code => events.Add("disconnect " + code);
 
-        server.Dispose();
-        WaitFor(() => a.log.Contains("disconnect 3"), frame);
-        Thread.Sleep(100);
-        frame();
-        Assert.Equal(new object[] { "disconnect 3" }, a.log.Where(e => e is string && ((string)e).StartsWith("disconnect")));
-        nb.DisconnectServer();
+            net.ConnectServer("127.0.0.1", ((IPEndPoint)mute.LocalEndpoint).Port);
+            Assert.True(EngineHost.RunUntil(() => events.Count == 2, 400, sleepMs: 1));
+            Assert.Equal(new[] { "connect 0", "disconnect 8" }, events);
+
+            net.ConnectServer("127.0.0.1", server.Port);
+            EngineHost.RunUntil(() => false, 360, sleepMs: 1);
+            Assert.Equal(new[] { "connect 0", "disconnect 8", "connect 1" }, events);
+        }
+        finally
+        {
+            server.Dispose();
+            mute.Stop();
+            AppMain.Dispose();
+            EngineHost.Reset();
+        }
     }
 }
