@@ -1,10 +1,14 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using BraveRix.Electric;
 using BraveRix.Electric.MidiCS;
 using BraveRix.Electric.MidiCS.Events;
+using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 // Jobs 24-26: the Electric game's MIDI notes, its map and its run.
 public class ElectricTests
@@ -16,6 +20,139 @@ public class ElectricTests
             MidiFileWriter.WriteSMF(new MidiFile(tracks.Length > 1 ? 1 : 0, 96, tracks.ToList()), stream, null);
             return stream.ToArray();
         }
+    }
+
+    static string Data(string file)
+    {
+        return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../Electric", file));
+    }
+
+    // The song: a conductor track at 120 BPM, 60 BPM from 8 s, and 23 notes 480 ticks apart from 1 s (note-offs as
+    // note-ons of velocity 0, under running status): every 0.5 s up to 8 s, then every second up to 16 s.
+    static byte[] Song()
+    {
+        var tempo = new List<IMidiMessage> { new TempoEvent(0, 500000), new TempoEvent(7680, 1000000), new EndOfTrackEvent(0) };
+        var notes = new List<IMidiMessage> { new TrackName(0, "Club") };
+        for (int i = 0; i < 23; i++)
+        {
+            notes.Add(new NoteOnEvent(i == 0 ? 960u : 240u, 0, 60, 100));
+            notes.Add(new NoteOnEvent(240, 0, 60, 0));
+        }
+        notes.Add(new EndOfTrackEvent(0));
+        using (var stream = new MemoryStream())
+        {
+            MidiFileWriter.WriteSMF(new MidiFile(1, 480, new List<MidiTrack> { new MidiTrack(tempo, 7680, null), new MidiTrack(notes, 11760, "Club") }), stream, null);
+            return stream.ToArray();
+        }
+    }
+
+    // The scene's objects that the game finds (a scene is not written): music, camera and player with its light.
+    static PlayerController Scene()
+    {
+        var music = new GameObject("Music");
+        music.AddComponent<RhythmTool>();
+        music.AddComponent<RhythmEventProvider>();
+        music.AddComponent<MusicController>();
+        var camera = new GameObject("Camera");
+        camera.AddComponent<Camera>();
+        camera.AddComponent<CameraFollow>();
+        var player = new GameObject("Player").AddComponent<PlayerController>();
+        player.dynLight = new GameObject("Light").AddComponent<DynamicLight2D.DynamicLight>();
+        return player;
+    }
+
+    // The map and role prefabs of tests/Electric as one bundle.
+    static AssetBundle Prefabs()
+    {
+        using (var stream = new MemoryStream())
+        {
+            using (var zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+                foreach (string name in new[] { "Map", "MapChild", "MapCorner", "MapJump", "Trash", "Role" })
+                    using (var writer = new StreamWriter(zip.CreateEntry(name + ".prefab").Open()))
+                        writer.Write(Data(name + ".prefab"));
+            return AssetBundle.LoadFromMemory(stream.ToArray());
+        }
+    }
+
+    [Fact]
+    public void MidiNotesBuildTheMapAndTapsRunItThroughAStarToTheEnd()
+    {
+        EngineHost.Reset();
+        List<NoteData> notes = MidiHelper.GetNotes(Song());
+        var expected = Enumerable.Range(0, 15).Select(i => 1 + i * 0.5f).Concat(Enumerable.Range(9, 8).Select(i => (float)i));
+        Assert.Equal(expected, notes.Select(n => (float)Math.Round(n.atTime, 4)));
+
+        Config.gameConfig = JsonUtility.FromJson<GameConfig>(Data("GameConfig.json"));
+        Config.tracksConfig = JsonUtility.FromJson<TracksConfig>(Data("TracksConfig.json"));
+        Config.curTrack = Config.tracksConfig.trackList[0];
+        Config.abTesting = "A";
+        PlayerController player = Scene();
+        AssetBundle prefabs = Prefabs();
+        var map = Object.Instantiate(prefabs.LoadAsset<GameObject>("Map")).GetComponent<MapRegenaration>();
+        var role = Object.Instantiate(prefabs.LoadAsset<GameObject>("Role")).GetComponent<DefaultCharacter>();
+        // As Helper's stage load joins them; the sprites stand loaded (blank).
+        role.transform.parent = player.transform;
+        player.character = role;
+        role.player = player;
+        player.speed = Config.curTrack.speed;
+        map.player = player;
+        Helper.mapRegenaration = map;
+        MapChild.currentSpriteName = map.mapPrefab.name;
+        MapChild.normalSprites = MapChild.connerSprites = MapChild.trashSprites = new Sprite[1];
+        map.Init();
+        bool clip = false, built = false;
+        MusicController.Init(() => clip = true, AudioClip.Create("club", 20000, 1, 1000, false), false, false);
+        map.StartCoroutine(map.Loading(notes, ok => built = ok));
+        Assert.True(EngineHost.RunUntil(() => clip && built, 600, 1f / 60, 1));
+
+        // One tap tile per note and one for the closing note (2 s after the last), which the END tile takes.
+        Assert.Equal(48, map.mapCode.Count);
+        Assert.Equal(MapType.END, map.GetEnd().playerState.mapType);
+        Assert.Equal(18f, map.GetEnd().playerState.atTime);
+        CameraFollow.instance.target = player.transform;
+        CameraFollow.instance.Init();
+        Helper.EnablePlayerTouch(true);
+        Assert.Equal(23, map.GetTotalActionCount());
+
+        // Taps at each tile as the player passes it; the first tap starts the run, and one turn is missed after
+        // the first star, so the player runs off the road and is revived at that star.
+        bool missed = false, revived = false;
+        var late = new List<float>();
+        Vector3 last = player.transform.position;
+        for (int frame = 0; frame < 60 * 40 && !player.isCompleted; frame++)
+        {
+            PlayerState next = player.nextAction;
+            Vector3 at = player.transform.position;
+            if (!player.isStart && player.isCanTouch) player.TouchHandle();
+            else if (player.isStart && !missed && next != null && (at - next.point).magnitude < 1f
+                && (at - next.point).magnitude <= (at + (at - last) - next.point).magnitude)
+            {
+                missed = player.currAction.isStar && !revived;
+                if (!missed)
+                {
+                    late.Add(MusicController.TimeReal - MusicController.latency - next.atTime);
+                    player.TouchHandle();
+                }
+            }
+            else if (missed && !player.isStart)
+            {
+                Assert.Equal(1, player.savePointAtStar);
+                EngineHost.RunUntil(() => !MusicController.IsRealPlaying, 300, 1f / 60);
+                Helper.EnablePlayerTouch(false);
+                Assert.Equal(map.GetMapAtStar(1, out int star).transform.position, player.transform.position);
+                missed = false;
+                revived = true;
+            }
+            last = at;
+            EngineHost.Step(1f / 60);
+        }
+        Assert.True(revived);
+        Assert.True(player.isCompleted);
+        Assert.Equal(3, player.savePointAtStar);
+        // The music runs ahead of the player by its latency and up to the 0.1 s in which the start polls it: each tile
+        // is reached when its note sounds.
+        Assert.Equal(23, late.Count);
+        Assert.All(late, l => Assert.InRange(l, 0f, 0.15f));
     }
 
     [Fact]
