@@ -156,6 +156,32 @@ public class ElectricTests
     }
 
     [Fact]
+    public void MidiExportWritesTheSongsOnsetsToAMidiFileWhenTheSongEnds()
+    {
+        EngineHost.Reset();
+        string dataPath = Settings.DataPath;
+        Settings.DataPath = Path.Combine(Path.GetTempPath(), "electric-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            Scene();
+            var export = new GameObject("Export").AddComponent<MidiExport>();
+            export.audioClip = AudioClip.Create("club", 2000, 1, 1000, false);
+            string file = Path.Combine(Settings.DataPath, "BraveRix/MiniGames/Electric/Builds/Midi/Club.mid.txt");
+            EngineHost.Step();
+            EngineHost.KeyDown(KeyCode.Space);
+            Assert.True(EngineHost.RunUntil(() => File.Exists(file), 300, 1f / 60));
+            // The stand-in's RhythmTool finds no onsets, so the file has its tempo and no notes.
+            Assert.Empty(MidiHelper.GetNotes(File.ReadAllBytes(file)));
+            Assert.Same(MidiHelper.noteDatas, export.newNoteDataList);
+        }
+        finally
+        {
+            if (Directory.Exists(Settings.DataPath)) Directory.Delete(Settings.DataPath, true);
+            Settings.DataPath = dataPath;
+        }
+    }
+
+    [Fact]
     public void MidiRoundTripKeepsVariableLengthDeltasAndRunningStatus()
     {
         // Deltas at the edges of one to four byte quantities; the note-ons share one status byte until the tempo
