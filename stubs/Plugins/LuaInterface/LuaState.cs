@@ -15,7 +15,7 @@ namespace LuaInterface
         // Class tables are the metatables of their instances; `.get`/`.set` hold the RegVar accessors and
         // `.base` the base class, walked by __index/__newindex as tolua does.
         const string Boot = @"
-local collect, searcher, log = ...
+local collect, searcher, log, tostr = ...
 local rawget, getmetatable, type, error, select, tostring = rawget, getmetatable, type, error, select, tostring
 local ERR = {}
 debug.getregistry().tolua_error = ERR
@@ -44,9 +44,9 @@ local function newindex(t, k, v)
   error('field or property ' .. tostring(k) .. ' does not exist', 2)
 end
 local static = {__index = index, __newindex = newindex}
-collect = wrap(collect)
+collect, tostr = wrap(collect), wrap(tostr)
 local function newclass(name)
-  return setmetatable({['.get'] = {}, ['.set'] = {}, __index = index, __newindex = newindex, __gc = collect, __name = name}, static)
+  return setmetatable({['.get'] = {}, ['.set'] = {}, __index = index, __newindex = newindex, __gc = collect, __tostring = tostr, __name = name}, static)
 end
 table.insert(package.searchers, 2, wrap(searcher))
 log = wrap(log)
@@ -61,10 +61,15 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
 
         protected IntPtr L;
         internal Lua lua;
+        // Setup runs on LuaManager's worker thread: Dispose waits for the call in progress, and a call after it fails
+        // in C# (lua is null) instead of in the closed native state.
+        internal readonly object sync = new object();
         readonly List<KeraLua.LuaFunction> callbacks = new List<KeraLua.LuaFunction>();
         readonly Dictionary<Type, int> classRefs = new Dictionary<Type, int>();
         readonly Dictionary<int, object> objects = new Dictionary<int, object>();
         readonly Dictionary<object, int> objectIds = new Dictionary<object, int>(new ObjectComparer());
+        // The same Lua function (and self) gives the same delegate, so `event - func` removes what `event + func` added.
+        internal readonly Dictionary<string, Delegate> delegates = new Dictionary<string, Delegate>();
         readonly int wrapRef, newClassRef, uboxRef;
         int nextId;
 
@@ -79,7 +84,8 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
             PushCallback(Collect);
             PushCallback(Searcher);
             PushCallback(Log);
-            Call(3, 3);
+            PushCallback(ToLua.op_ToString);
+            Call(4, 3);
             uboxRef = lua.Ref(LuaRegistry.Index);
             newClassRef = lua.Ref(LuaRegistry.Index);
             wrapRef = lua.Ref(LuaRegistry.Index);
@@ -107,12 +113,15 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
 
         public void OpenLibs(LuaCSFunction open)
         {
-            open(L);
+            lock (sync)
+            {
+                open(L);
+            }
         }
 
-        public void LuaSetTop(int newTop) { lua.SetTop(newTop); }
-        public void LuaGetField(int index, string key) { lua.GetField(index, key); }
-        public void LuaSetField(int index, string key) { lua.SetField(index, key); }
+        public void LuaSetTop(int newTop) { lock (sync) lua.SetTop(newTop); }
+        public void LuaGetField(int index, string key) { lock (sync) lua.GetField(index, key); }
+        public void LuaSetField(int index, string key) { lock (sync) lua.SetField(index, key); }
 
         public int LuaGC(LuaGCOptions what, int data = 0)
         {
@@ -178,32 +187,38 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
 
         public void BeginModule(string name)
         {
-            if (name == null)
+            lock (sync)
             {
-                lua.PushGlobalTable();
-            }
-            else
-            {
-                lua.GetSubTable(-1, name);
+                if (name == null)
+                {
+                    lua.PushGlobalTable();
+                }
+                else
+                {
+                    lua.GetSubTable(-1, name);
+                }
             }
         }
 
-        public void EndModule() { lua.Pop(1); }
+        public void EndModule() { lock (sync) lua.Pop(1); }
 
         public void BeginClass(Type t, Type baseType, string name = null)
         {
-            PushClass(GetClassRef(t));
-            if (baseType != null)
+            lock (sync)
             {
-                lua.PushString(".base");
-                PushClass(GetClassRef(baseType));
-                lua.RawSet(-3);
+                PushClass(GetClassRef(t));
+                if (baseType != null)
+                {
+                    lua.PushString(".base");
+                    PushClass(GetClassRef(baseType));
+                    lua.RawSet(-3);
+                }
+                lua.PushCopy(-1);
+                lua.SetField(-3, name ?? t.Name);
             }
-            lua.PushCopy(-1);
-            lua.SetField(-3, name ?? t.Name);
         }
 
-        public void EndClass() { lua.Pop(1); }
+        public void EndClass() { lock (sync) lua.Pop(1); }
         public void BeginEnum(Type t) { BeginClass(t, null); }
         public void EndEnum() { EndClass(); }
         public void BeginStaticLibs(string name) { BeginModule(name); }
@@ -211,24 +226,33 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
 
         public void BeginPreLoad()
         {
-            lua.GetGlobal("package");
-            lua.GetField(-1, "preload");
-            lua.Remove(-2);
+            lock (sync)
+            {
+                lua.GetGlobal("package");
+                lua.GetField(-1, "preload");
+                lua.Remove(-2);
+            }
         }
 
-        public void EndPreLoad() { lua.Pop(1); }
+        public void EndPreLoad() { lock (sync) lua.Pop(1); }
 
         public void RegFunction(string name, LuaCSFunction func)
         {
-            lua.PushString(name);
-            PushWrapped(func);
-            lua.RawSet(-3);
+            lock (sync)
+            {
+                lua.PushString(name);
+                PushWrapped(func);
+                lua.RawSet(-3);
+            }
         }
 
         public void RegVar(string name, LuaCSFunction get, LuaCSFunction set)
         {
-            RegAccessor(".get", name, get);
-            RegAccessor(".set", name, set);
+            lock (sync)
+            {
+                RegAccessor(".get", name, get);
+                RegAccessor(".set", name, set);
+            }
         }
 
         void RegAccessor(string table, string name, LuaCSFunction func)
@@ -247,15 +271,18 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
 
         public virtual void Dispose()
         {
-            if (lua == null)
+            lock (sync)
             {
-                return;
+                if (lua == null)
+                {
+                    return;
+                }
+                lock (states) states.Remove(L);
+                lua.Close();
+                lua = null;
+                objects.Clear();
+                objectIds.Clear();
             }
-            lock (states) states.Remove(L);
-            lua.Close();
-            lua = null;
-            objects.Clear();
-            objectIds.Clear();
         }
 
         internal void Load(byte[] buffer, string chunkName)
