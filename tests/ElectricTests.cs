@@ -181,6 +181,52 @@ public class ElectricTests
         }
     }
 
+    // Job 32: the MapTest scene script's keys: Space loads the track's stage from its MIDI text asset, F11 clears
+    // the map, F2/F3/F4 load, play and fade out the music.
+    [Fact]
+    public void MapTestKeysLoadTheStageClearItAndDriveTheMusic()
+    {
+        EngineHost.Reset();
+        PlayerController player = Scene();
+        var map = Object.Instantiate(Prefabs().LoadAsset<GameObject>("Map")).GetComponent<MapRegenaration>();
+        map.player = player;
+        MapChild.currentSpriteName = map.mapPrefab.name;
+        MapChild.normalSprites = MapChild.connerSprites = MapChild.trashSprites = new Sprite[1];
+        AssetBundle song;
+        using (var stream = new MemoryStream())
+        {
+            using (var zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+            using (var entry = zip.CreateEntry("Club.mid.txt").Open())
+                entry.Write(Song(), 0, Song().Length);
+            song = AssetBundle.LoadFromMemory(stream.ToArray());
+        }
+        var test = new GameObject("MapTest").AddComponent<MapTest>();
+        test.mapRegenaration = map;
+        test.gameConfigTextAsset = new TextAsset(Data("GameConfig.json"));
+        test.tracksConfigTextAsset = new TextAsset(Data("TracksConfig.json"));
+        test.midTextAsset = song.LoadAsset<TextAsset>("Club.mid");
+        test.audioClip = AudioClip.Create("club", 20000, 1, 1000, false);
+        test.star = new GameObject("Star").transform;
+        Action<KeyCode> press = key => { EngineHost.KeyDown(key); EngineHost.Step(); EngineHost.KeyUp(key); EngineHost.Step(); };
+        EngineHost.Step();
+        Assert.Same(test.tracksConfig, Config.tracksConfig);
+
+        press(KeyCode.Space);
+        Assert.Same(Config.tracksConfig.trackList[0], Config.curTrack);
+        Assert.Equal(23, test.noteDataList.Count);
+        Assert.True(EngineHost.RunUntil(() => map.GetTotalActionCount() > 0, 600, 1f / 60));
+        Assert.Equal(48, map.mapCode.Count);
+        press(KeyCode.F11);
+        Assert.Empty(map.mapCode);
+
+        press(KeyCode.F2);
+        Assert.True(EngineHost.RunUntil(() => EngineHost.Log.Contains("Log: MusicController Init finished !!!"), 10));
+        press(KeyCode.F3);
+        Assert.True(EngineHost.RunUntil(() => MusicController.IsRealPlaying, 30));
+        press(KeyCode.F4);
+        Assert.True(EngineHost.RunUntil(() => !MusicController.IsRealPlaying, 90));
+    }
+
     [Fact]
     public void MidiRoundTripKeepsVariableLengthDeltasAndRunningStatus()
     {
