@@ -3,9 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using BraveRix;
 using BraveRix.Electric;
 using BraveRix.Electric.MidiCS;
 using BraveRix.Electric.MidiCS.Events;
+using HedgehogTeam.EasyTouch;
+using LuaFramework;
+using Servers;
 using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -13,18 +17,9 @@ using Object = UnityEngine.Object;
 // Jobs 24-26: the Electric game's MIDI notes, its map and its run.
 public class ElectricTests
 {
-    static byte[] Write(params MidiTrack[] tracks)
-    {
-        using (var stream = new MemoryStream())
-        {
-            MidiFileWriter.WriteSMF(new MidiFile(tracks.Length > 1 ? 1 : 0, 96, tracks.ToList()), stream, null);
-            return stream.ToArray();
-        }
-    }
-
     static string Data(string file)
     {
-        return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../Electric", file));
+        return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Electric", file));
     }
 
     // The song: a conductor track at 120 BPM, 60 BPM from 8 s, and 23 notes 480 ticks apart from 1 s (note-offs as
@@ -156,6 +151,52 @@ public class ElectricTests
     }
 
     [Fact]
+    public void LuaLoadsTheConfigsAndAStageThroughHelperAndATouchStartsTheRun()
+    {
+        EngineHost.Reset();
+        string root = Path.Combine(Path.GetTempPath(), "electric-" + Guid.NewGuid().ToString("N"));
+        Settings.PersistentDataPath = Path.Combine(root, "persistent");
+        ElectricGame.Build(Path.Combine(root, "web"), Song());
+        var web = new WebServer(Path.Combine(root, "web"), Settings.WebPort);
+        try
+        {
+            // The app downloads the game, loads its scene and runs main.lua, whose Main loads the configs.
+            Config.gameConfig = null;
+            Config.tracksConfig = null;
+            AppMain.Initialize();
+            AppFacade.Instance.SendNotification("CheckResUpdate", new CheckResUpdateVO(web.Url, new GameInfoVO(ElectricGame.ID, ElectricGame.Name)));
+            Assert.True(EngineHost.RunUntil(() => Config.gameConfig != null && Config.tracksConfig != null, 6000, sleepMs: 2));
+
+            PlayerController player = Scene();
+            new GameObject("EasyTouch").AddComponent<EasyTouch>();
+            LuaHelper.GetLuaManager().GetFunction("LoadStage").Call("B");
+            Assert.True(EngineHost.RunUntil(() => player.isCanTouch && !Helper.mapRegenaration.isLoading, 600, sleepMs: 2));
+            Assert.Equal("Club", Config.curTrack.name);
+            Assert.Equal("B", Config.abTesting);
+            Assert.Same(player, Helper.character.player);
+            Assert.Equal("neon_start", MapChild.startSprites.name);
+            Assert.Equal(48, Helper.mapRegenaration.mapCode.Count);
+            Assert.Same(player.transform, CameraFollow.instance.target);
+
+            // A touch goes through EasyTouch to the player: the run starts and Lua's OnStartGame pauses it.
+            EngineHost.Touch(new Vector2(640, 360), TouchPhase.Began);
+            EngineHost.Step();
+            EngineHost.Touch(new Vector2(640, 360), TouchPhase.Ended);
+            Assert.True(EngineHost.RunUntil(() => player.isPause, 120));
+            Assert.True(player.isStart);
+        }
+        finally
+        {
+            Helper.Unload();
+            EasyTouch.ForceClearEvents();
+            AppMain.Dispose();
+            web.Dispose();
+            EngineHost.Reset();
+            Directory.Delete(root, true);
+        }
+    }
+
+    [Fact]
     public void MidiExportWritesTheSongsOnsetsToAMidiFileWhenTheSongEnds()
     {
         EngineHost.Reset();
@@ -192,7 +233,9 @@ public class ElectricTests
         messages.Add(new NoteOnEvent(0, 3, 61, 0));
         messages.Add(new PitchBendEvent(0, 3, 0x0140));
         messages.Add(new EndOfTrackEvent(0));
-        byte[] bytes = Write(new MidiTrack(messages, 0, null));
+        var stream = new MemoryStream();
+        MidiFileWriter.WriteSMF(new MidiFile(0, 96, new List<MidiTrack> { new MidiTrack(messages, 0, null) }), stream, null);
+        byte[] bytes = stream.ToArray();
 
         // 20 delta bytes, one status and 8 x 2 data bytes, tempo 7, note 4 (status again), bend 4, end 4.
         Assert.Equal(new byte[] { 0, 0, 0, 56 }, bytes.Skip(18).Take(4));
