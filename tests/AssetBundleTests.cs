@@ -1,18 +1,25 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using AssetBundles;
 using Utility = AssetBundles.Utility;
+using BraveRix;
+using BraveRix.Controller;
 using LuaFramework;
+using PureMVC.Interfaces;
+using PureMVC.Patterns.Mediator;
+using PureMVC.Patterns.Observer;
 using Servers;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 using Object = UnityEngine.Object;
 
 // Hot update and bundle loading against the web stand-in serving the test game.
 public class AssetBundleTests : IDisposable
 {
-    const string MainLua = "function Main(id, name, size) started = name .. ':' .. id end\nfunction createTable() return {} end\nfunction getStarted() return started end\n";
+    const string MainLua = "function Main(id, name, size) LuaFramework.LuaHelper.AddAudioManager(name .. id) end\nfunction createTable() return {} end\n";
 
     readonly string root = Path.Combine(Path.GetTempPath(), "assets-" + Guid.NewGuid().ToString("N"));
     readonly WebServer web;
@@ -47,6 +54,49 @@ public class AssetBundleTests : IDisposable
         manager.Validation(url, TestGame.Name);
         Assert.True(EngineHost.RunUntil(() => end, 3000, sleepMs: 2));
         return announced;
+    }
+
+    // Hears on AppFacade what the update and the scene load send.
+    class Watcher : Mediator
+    {
+        public readonly List<INotification> heard = new List<INotification>();
+        public Watcher() : base("AssetBundleTests.Watcher") { }
+        public override string[] ListNotificationInterests() { return new[] { "LoadingStageProgress", "LoadScene", "StartGame", "LuaStartGame" }; }
+        public override void HandleNotification(INotification notification) { heard.Add(notification); }
+        public IEnumerable<byte> Stages() { return heard.Where(n => n.Name == "LoadingStageProgress").Select(n => ((LoadingStageProgressVO)n.Body).stage); }
+    }
+
+    [Fact]
+    public void CheckResUpdateDownloadsLoadsTheSceneAndStartsLuaThenFindsNothingToDownload()
+    {
+        new StartLuaFrameworkCommand().Execute(new Notification("StartUp"));
+        var watcher = new Watcher();
+        AppFacade.Instance.RegisterMediator(watcher);
+        try
+        {
+            AppFacade.Instance.SendNotification("CheckResUpdate", new CheckResUpdateVO(web.Url, new GameInfoVO(7, TestGame.Name)));
+            Assert.True(EngineHost.RunUntil(() => LuaHelper.GetAudioManager("Demo7") != null, 3000, sleepMs: 2));
+            foreach (string file in new[] { "lua/demo_luaout", "ab/shared", "ab/hero", "ab/scenes", "ab/ab", "config/versioncode" })
+                Assert.True(File.Exists(Local(file)), file);
+            Assert.Equal(new byte[] { 0, 1, 2 }, watcher.Stages().Distinct());
+            Assert.Equal(1f, watcher.heard.Where(n => n.Name == "LoadingStageProgress").Select(n => ((LoadingStageProgressVO)n.Body).progress).Last());
+            Assert.Equal(new[] { "LoadScene", "StartGame" }, watcher.heard.Where(n => n.Name != "LoadingStageProgress").Select(n => n.Name).Take(2));
+            Assert.Equal(TestGame.Name, watcher.heard.Single(n => n.Name == "StartGame").Body);
+            Assert.Equal(TestGame.Name, SceneManager.GetActiveScene().name);
+
+            // Back to the first scene, the code bundle released, as QuitGame does.
+            watcher.heard.Clear();
+            LuaHelper.GetLuaManager().RemoveLuaBundle(TestGame.Name);
+            SceneManager.LoadScene("Main");
+            AppFacade.Instance.SendNotification("CheckResUpdate", new CheckResUpdateVO(web.Url, new GameInfoVO(7, TestGame.Name)));
+            Assert.True(EngineHost.RunUntil(() => watcher.heard.Any(n => n.Name == "LuaStartGame"), 3000, sleepMs: 2));
+            Assert.DoesNotContain((byte)1, watcher.Stages());
+            Assert.Equal(TestGame.Name, SceneManager.GetActiveScene().name);
+        }
+        finally
+        {
+            AppFacade.Instance.RemoveMediator(watcher.MediatorName);
+        }
     }
 
     [Fact]
