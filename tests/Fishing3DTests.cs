@@ -49,6 +49,7 @@ public class Fishing3DTests : IDisposable
         if (configure != null) configure(server);
         server.Start();
 
+        FreshStart.Sdk();
         AppMain.Initialize();
         AppFacade.Instance.RegisterMediator(recorder);
         AppFacade.Instance.SendNotification("CheckResUpdate", new CheckResUpdateVO(web.Url, new GameInfoVO(Fishing3DGame.ID, Fishing3DGame.Name)));

@@ -58,6 +58,7 @@ public class NetTests
         var server = new FishServer(0) { SpawnMilliseconds = 0, SureCatch = true }.Start();
         try
         {
+            FreshStart.Sdk();
             Assert.NotNull(AppMain.Instance);
             LuaNetServices net = LuaHelper.GetNetworkManager().CreateNetServicesInstance("Fishing3D");
             var cs = new List<NetCmdPack>();
@@ -117,6 +118,7 @@ public class NetTests
         var server = new FishServer(0) { SpawnMilliseconds = 0 }.Start();
         try
         {
+            FreshStart.Sdk();
             Assert.NotNull(AppMain.Instance);
             LuaNetServices net = LuaHelper.GetNetworkManager().CreateNetServicesInstance("Fishing3D");
             var events = new List<string>();

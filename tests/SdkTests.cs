@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using GameCenterSDK;
 using Servers;
 using UnityEngine;
@@ -24,13 +23,7 @@ public class SdkTests : IDisposable
         File.WriteAllBytes(Path.Combine(root, "web/fishhall/lightgame/n1/webserver.json"), Guid.NewGuid().ToByteArray());
         web = new WebServer(Path.Combine(root, "web"), Settings.WebPort);
         Settings.Hosts["dl.gamecdn.example"] = "127.0.0.1:" + Settings.WebPort;
-        // Each test is a fresh start of the app: its interface and settings singletons are new.
-        typeof(MInterfaceDefault).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        MGlobalDefine.getInstance().MGameData = new MGlobalData();
-        MHandlerLocation.getInstance().StateStartLocation = new MBaseState();
-        MHandlerWeiXin.getInstance().StateWeiXinLogin = new MBaseState();
-        MessageTips.parent = null;
-        MessageDialogWindow.parent = null;
+        FreshStart.Sdk();
     }
 
     public void Dispose()

@@ -13,16 +13,18 @@ namespace Player
 {
     public static class Player
     {
-        const string Usage = "Player [--frames N] [--fps N] [MonoBehaviour type ...]; stdin: key <KeyCode> | down <KeyCode> | up <KeyCode> | touch <x> <y> | quit";
+        const string Usage = "Player [--frames N] [--fps N] [--hierarchy] [MonoBehaviour type ...]; stdin: key <KeyCode> | down <KeyCode> | up <KeyCode> | touch <x> <y> | quit";
 
         public static int Main(string[] args)
         {
             int frames = 0, fps = 30;
+            bool hierarchy = false;
             var typeNames = new List<string>();
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--frames" && i + 1 < args.Length) frames = int.Parse(args[++i]);
                 else if (args[i] == "--fps" && i + 1 < args.Length) fps = int.Parse(args[++i]);
+                else if (args[i] == "--hierarchy") hierarchy = true;
                 else if (args[i].StartsWith("-")) { Console.WriteLine(Usage); return 2; }
                 else typeNames.Add(args[i]);
             }
@@ -54,6 +56,8 @@ namespace Player
                 if (wait > 0) Thread.Sleep(wait);
             }
             EngineHost.SendApplicationQuit();
+            if (hierarchy)
+                foreach (Transform t in UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null)) Print(t, "");
             return 0;
         }
 
@@ -84,6 +88,14 @@ namespace Player
             }
             Console.WriteLine(Usage);
             return false;
+        }
+
+        // The scene's objects at exit, as the editor's hierarchy shows them: name, components, children.
+        static void Print(Transform t, string indent)
+        {
+            Console.WriteLine("{0}{1}{2} [{3}]", indent, t.name, t.gameObject.activeSelf ? "" : " (inactive)",
+                string.Join(", ", t.GetComponents<Component>().Where(c => !(c is Transform)).Select(c => c.GetType().Name)));
+            for (int i = 0; i < t.childCount; i++) Print(t.GetChild(i), indent + "  ");
         }
 
         static Type FindBehaviour(string name)
