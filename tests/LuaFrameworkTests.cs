@@ -77,4 +77,31 @@ public class LuaFrameworkTests : IDisposable
         lua.RemoveLuaPath(TestGame.Name);
         Assert.Null(LuaFileUtils.Instance.FindFile("UI/Panel"));
     }
+
+    [Fact]
+    public void ALuaTableIsDrivenByTheMessagesOfItsGameObject()
+    {
+        LuaManager lua = Boot();
+        var go = new GameObject("Lua");
+        LuaTable events = lua.GetFunction("Attach").Invoke<GameObject, LuaTable>(go);
+        EngineHost.Step();
+        go.SetActive(false);
+        go.SetActive(true);
+        Assert.Equal(new object[] { "Awake", "Start", "OnDisable", "OnEnable" }, events.ToArray());
+    }
+
+    [Fact]
+    public void AHeadPhotoIsDownloadedOnceThenServedFromTheCache()
+    {
+        File.WriteAllBytes(Path.Combine(root, "web", "head.png"), new Texture2D(2, 2).EncodeToPNG());
+        HeadManager heads = LuaHelper.GetHeadManager();
+        Texture first = null, second = null;
+        bool? missingOk = null;
+        heads.Download(web.Url + "/head.png", (ok, texture) => first = texture);
+        heads.Download(web.Url + "/none.png", (ok, texture) => missingOk = ok || texture != null);
+        Assert.True(EngineHost.RunUntil(() => first != null && missingOk.HasValue, 3000, sleepMs: 2));
+        Assert.False(missingOk.Value);
+        heads.Download(web.Url + "/head.png", (ok, texture) => second = texture);
+        Assert.Same(first, second);
+    }
 }

@@ -26,3 +26,11 @@ end
 function Fail(message)
   error(message)
 end
+
+-- A Lua table driven by the Unity messages of a GameObject.
+function Attach(go)
+  local events = {}
+  local function record(name) return function(self) events[#events + 1] = name end end
+  LuaFramework.LuaMonoBehaviour.Add(go, { Awake = record('Awake'), OnEnable = record('OnEnable'), Start = record('Start'), OnDisable = record('OnDisable') })
+  return events
+end
