@@ -31,14 +31,19 @@ public class LuaFrameworkTests : IDisposable
         Directory.Delete(root, true);
     }
 
-    LuaManager Boot()
+    void UpdateGame()
     {
         ResourceManager rm = LuaHelper.AddResourceManager(TestGame.Name);
-        bool updated = false, started = false;
+        bool updated = false;
         rm.OnEnd = () => updated = true;
         rm.Validation(web.Url, TestGame.Name);
         Assert.True(EngineHost.RunUntil(() => updated, 3000, sleepMs: 2));
+    }
 
+    LuaManager Boot()
+    {
+        UpdateGame();
+        bool started = false;
         LuaManager lua = LuaHelper.GetLuaManager();
         lua.AddLuaPath(TestGame.Name);
         lua.AddLuaBundle(TestGame.Name);
@@ -103,5 +108,23 @@ public class LuaFrameworkTests : IDisposable
         Assert.False(missingOk.Value);
         heads.Download(web.Url + "/head.png", (ok, texture) => second = texture);
         Assert.Same(first, second);
+    }
+
+    [Fact]
+    public void MusicFromTheGameBundlePlaysFadesOutAndItsSwitchIsKept()
+    {
+        UpdateGame();
+        AudioManager audio = LuaHelper.AddAudioManager(TestGame.Name);
+        audio.PlayMusic("Sounds", "bgm");
+        AudioSource source = null;
+        Assert.True(EngineHost.RunUntil(() => (source = audio.GetComponentInChildren<AudioSource>()) != null && source.isPlaying, 3000, sleepMs: 2));
+        Assert.Equal("bgm", source.clip.name);
+
+        audio.FadeOut(audio.GetMusicID(), 0f, 0.5f);
+        EngineHost.RunUntil(() => false, 20);
+        Assert.Equal(0f, source.volume, 2);
+
+        audio.SetMusicSwitchState(false);
+        Assert.False(LuaHelper.AddAudioManager("Other").GetMusicSwitchState());
     }
 }

@@ -5,8 +5,8 @@ using System.Text;
 using AssetBundles;
 
 // Writes the small game "Demo" for the web stand-in, laid out and encoded by the project's own AssetBundles.Utility:
-// a code bundle with main.lua, the bundles "hero" (a prefab) depending on "shared" (a text), "scenes" with the
-// scene "Demo", and the manifest bundle "ab".
+// a code bundle with main.lua, the bundles "hero" (a prefab) depending on "shared" (a text), "sounds" (a clip),
+// "scenes" with the scene "Demo", and the manifest bundle "ab".
 static class TestGame
 {
     public const string Name = "Demo";
@@ -19,6 +19,7 @@ static class TestGame
         Bundle(code, server + "/lua", "demo_luaout", "LuaOut", "assets/braverix/minigames/demo/luaout/main.lua.bytes", mainLua);
         Bundle(assets, server + "/ab", "shared", "Shared", "assets/demo/greeting.txt", greeting);
         Bundle(assets, server + "/ab", "hero", "Hero", "assets/demo/hero.prefab", "{}");
+        Bundle(assets, server + "/ab", "sounds", "Sounds", "assets/demo/bgm.ogg", "");
         Bundle(assets, server + "/ab", "scenes", "Scenes", "assets/demo/scenes/demo.unity", "");
         Bundle(assets, server + "/ab", "ab", "AssetBundleManifest", "AssetBundleManifest.asset",
             "{\"type\": \"AssetBundleManifest\", \"fields\": {\"bundles\": {\"hero\": [\"shared\"]}}}");

@@ -21,9 +21,10 @@ namespace UnityEngine
         float m_StartTime;
         float m_PausedAt = -1f;
         bool m_Playing;
+        float m_Volume = 1f;
 
         public AudioClip clip;
-        public float volume = 1f;
+        public float volume { get { return m_Volume; } set { m_Volume = Mathf.Clamp01(value); } }
         public float pitch = 1f;
         public bool loop;
         public bool playOnAwake = true;
