@@ -32,6 +32,9 @@ public static class LuaBinder
 		BraveRix_LuaNetServicesWrap.Register(L);
 		BraveRix_LuaNetCmdPackWrap.Register(L);
 		BraveRix_AppFacadeWrap.Register(L);
+		L.BeginModule("Electric");
+		BraveRix_Electric_HelperWrap.Register(L);
+		L.EndModule();
 		L.EndModule();
 		L.BeginModule("HedgehogTeam");
 		L.BeginModule("EasyTouch");
