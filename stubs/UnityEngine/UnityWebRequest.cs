@@ -50,7 +50,8 @@ namespace UnityEngine.Networking
             m_SeenFrame = Time.frameCount;
             DownloadHandler handler = downloadHandler;
             string target = Settings.MapUrl(url), verb = m_Method;
-            ThreadPool.QueueUserWorkItem(state => Fetch(target, verb, handler));
+            // Each request on its own thread, as the player's web requests do not wait for one another.
+            new Thread(() => Fetch(target, verb, handler)) { IsBackground = true, Name = "UnityWebRequest" }.Start();
             return new UnityWebRequestAsyncOperation(this);
         }
 
@@ -85,6 +86,7 @@ namespace UnityEngine.Networking
                 else
                 {
                     var http = (HttpWebRequest)WebRequest.Create(target);
+                    http.ServicePoint.ConnectionLimit = 64;
                     http.Method = verb;
                     http.Proxy = null;
                     HttpWebResponse response;
