@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using BraveRix;
 using BraveRix.Fishing3D;
 using BraveRix.Fishing3D.View;
@@ -50,9 +49,7 @@ public class Fishing3DTests : IDisposable
         if (configure != null) configure(server);
         server.Start();
 
-        // The device interface initialises once per process and then answers "done" at once; a fresh app start
-        // in this process gets a fresh one, as the app's own first start has.
-        typeof(MInterfaceDefault).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        FreshStart.Sdk();
         AppMain.Initialize();
         AppFacade.Instance.RegisterMediator(recorder);
         AppFacade.Instance.SendNotification("CheckResUpdate", new CheckResUpdateVO(web.Url, new GameInfoVO(Fishing3DGame.ID, Fishing3DGame.Name)));
