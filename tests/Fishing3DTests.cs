@@ -148,7 +148,7 @@ public class Fishing3DTests : IDisposable
             .Select(p => ProtoBuf.Serializer.Deserialize<CustomOperation>(new MemoryStream(p.msgPack.buffer)));
     }
 
-    // The first fish of a type that is on the screen.
+    // The first fish of a type that is well on the screen (past 200 px from the left).
     static Fish OnScreen(byte fishType)
     {
         return Fishes.GetAllFish().FirstOrDefault(f => f.FishType == fishType && !f.Delay && Utility.CheckPointInScreen(f.ScreenPos) && f.ScreenPos.x > 200);
@@ -206,6 +206,8 @@ public class Fishing3DTests : IDisposable
 
         var caught = (CatchedFishVO)recorder.Bodies("Fishing3D.CatchedFish").Single();
         Assert.Same(fish, caught.fish);
+        // The client's CReqBulletCollision named the fish and the bet step; the server paid step 1 x rate 5.
+        Assert.Equal(fish.FishID, caught.bulletCollisionResult.fishid);
         Assert.Equal(5, caught.bulletCollisionResult.thisWinScore);
         Assert.Equal("10004", UI("FTurretPanel(Clone)/Parent/Turret(Clone)/TurretPanel/PlayInfo/moneyCount").GetComponent<UILabel>().text);
         Assert.Contains(UI("FDropGoldPanel(Clone)/Parent/GoldParent").GetComponentsInChildren<Transform>(), t => t.name == "Gold_Self(Clone)" && t.gameObject.activeSelf);
