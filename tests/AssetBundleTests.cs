@@ -164,7 +164,9 @@ public class AssetBundleTests : IDisposable
         manager.LoadObjectAsync("Hero", false, o => hero = o);
         Assert.True(EngineHost.RunUntil(() => hero != null, 300, sleepMs: 2));
         byte[] served = File.ReadAllBytes(Path.Combine(root, "web/demo/u_2018_2_9/android/ab/shared"));
-        Assert.True(EngineHost.RunUntil(() => File.ReadAllBytes(Local("ab/shared")).SequenceEqual(served), 300, sleepMs: 2));
+        // The repair writes the file on a worker thread: a read while it writes is refused, so look again.
+        Func<bool> repaired = () => { try { return File.ReadAllBytes(Local("ab/shared")).SequenceEqual(served); } catch (IOException) { return false; } };
+        Assert.True(EngineHost.RunUntil(repaired, 300, sleepMs: 2));
         string error;
         Assert.Equal(1, manager.GetLoadedAssetBundle("shared", out error).m_ReferencedCount);
     }

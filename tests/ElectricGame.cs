@@ -21,7 +21,7 @@ static class ElectricGame
 
     public static void Build(string root, byte[] song)
     {
-        string content = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Electric");
+        string content = Path.GetFullPath("Electric");
         Func<string, byte[]> read = file => File.ReadAllBytes(Path.Combine(content, file));
         string server = Utility.GetAssetLocation(root, Name, true);
         var code = new AssetBundleContext();

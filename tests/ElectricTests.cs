@@ -19,7 +19,7 @@ public class ElectricTests
 {
     static string Data(string file)
     {
-        return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Electric", file));
+        return File.ReadAllText(Path.Combine("Electric", file));
     }
 
     // The song: a conductor track at 120 BPM, 60 BPM from 8 s, and 23 notes 480 ticks apart from 1 s (note-offs as

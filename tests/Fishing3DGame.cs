@@ -21,7 +21,7 @@ static class Fishing3DGame
 
     public static void Build(string root)
     {
-        string content = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Fishing3D");
+        string content = Path.GetFullPath("Fishing3D");
         Func<string, string> read = file => File.ReadAllText(Path.Combine(content, file));
         string server = Utility.GetAssetLocation(root, Name, true);
         var code = new AssetBundleContext();

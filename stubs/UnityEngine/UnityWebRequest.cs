@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Http;
 using System.Text;
 using System.Threading;
 
@@ -10,6 +11,7 @@ namespace UnityEngine.Networking
 {
     public class UnityWebRequest : IDisposable
     {
+        static readonly HttpClient s_Client = new HttpClient(new HttpClientHandler { UseProxy = false });
         readonly object m_Lock = new object();
         // Written by the worker; published to the game at its first look in each frame, as Unity updates
         // requests between frames.
@@ -85,18 +87,12 @@ namespace UnityEngine.Networking
                 }
                 else
                 {
-                    var http = (HttpWebRequest)WebRequest.Create(target);
-                    http.ServicePoint.ConnectionLimit = 64;
-                    http.Method = verb;
-                    http.Proxy = null;
-                    HttpWebResponse response;
-                    try { response = (HttpWebResponse)http.GetResponse(); }
-                    catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
-                    using (response)
-                    using (Stream stream = response.GetResponseStream())
+                    // One shared client: Mono's HttpWebRequest answers parallel requests seconds late.
+                    using (HttpResponseMessage response = s_Client.SendAsync(new HttpRequestMessage(new HttpMethod(verb), target), HttpCompletionOption.ResponseHeadersRead).Result)
+                    using (Stream stream = response.Content.ReadAsStreamAsync().Result)
                     {
                         code = (long)response.StatusCode;
-                        lock (m_Lock) m_Length = response.ContentLength;
+                        lock (m_Lock) m_Length = response.Content.Headers.ContentLength ?? -1;
                         var data = new MemoryStream();
                         var buffer = new byte[16384];
                         int n;
@@ -106,13 +102,13 @@ namespace UnityEngine.Networking
                             lock (m_Lock) m_Received += n;
                         }
                         body = data.ToArray();
-                        if (code >= 400) error = "HTTP/1.1 " + code + " " + response.StatusDescription;
+                        if (code >= 400) error = "HTTP/1.1 " + code + " " + response.ReasonPhrase;
                     }
                 }
             }
             catch (Exception e)
             {
-                error = e.Message;
+                error = (e is AggregateException ? e.InnerException : e).Message;
             }
             if (handler != null && body != null) handler.m_Data = body;
             lock (m_Lock)
