@@ -25,6 +25,7 @@ public class BraveRix_Electric_HelperWrap
 		L.RegFunction("MusicStop", MusicStop);
 		L.RegFunction("MusicPause", MusicPause);
 		L.RegFunction("MusicSetPitch", MusicSetPitch);
+		L.RegVar("characterTrans", get_characterTrans, null);
 		L.EndStaticLibs();
 	}
 
@@ -285,6 +286,20 @@ public class BraveRix_Electric_HelperWrap
 			LuaFunction arg2 = count < 3 ? null : ToLua.CheckLuaFunction(L, 3);
 			global::BraveRix.Electric.Helper.MusicSetPitch(arg0, arg1, arg2);
 			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_characterTrans(IntPtr L)
+	{
+		try
+		{
+			ToLua.Push(L, global::BraveRix.Electric.Helper.characterTrans);
+			return 1;
 		}
 		catch (Exception e)
 		{

@@ -221,7 +221,24 @@ return wrap, newclass, setmetatable({}, {__mode = 'v'})";
         public void EndClass() { lock (sync) lua.Pop(1); }
         public void BeginEnum(Type t) { BeginClass(t, null); }
         public void EndEnum() { EndClass(); }
-        public void BeginStaticLibs(string name) { BeginModule(name); }
+        // A static library is a class table without a type: its RegVar accessors work on the table itself.
+        public void BeginStaticLibs(string name)
+        {
+            lock (sync)
+            {
+                if (lua.GetField(-1, name) == LuaType.Table)
+                {
+                    return;
+                }
+                lua.Pop(1);
+                lua.RawGetInteger(LuaRegistry.Index, newClassRef);
+                lua.PushString(name);
+                lua.Call(1, 1);
+                lua.PushCopy(-1);
+                lua.SetField(-3, name);
+            }
+        }
+
         public void EndStaticLibs() { EndModule(); }
 
         public void BeginPreLoad()
