@@ -21,7 +21,6 @@ namespace UnityEngine
         public T Call<T>(string methodName, params object[] args) { return Default<T>(methodName); }
         public void CallStatic(string methodName, params object[] args) { }
         public T CallStatic<T>(string methodName, params object[] args) { return Default<T>(methodName); }
-        public T Get<T>(string fieldName) { return Default<T>(fieldName); }
         public T GetStatic<T>(string fieldName) { return Default<T>(fieldName); }
         public void Dispose() { }
     }

@@ -19,15 +19,12 @@ namespace UnityEngine
         public float time { get; set; }
         public bool enabled { get; set; }
         public WrapMode wrapMode { get; set; }
-        public float length { get { return clip != null ? clip.length : 0f; } }
     }
 
     public sealed class Animation : Behaviour
     {
         public AnimationClip clip;
         public AnimationClip[] clips = new AnimationClip[0];
-        public bool playAutomatically = true;
-        public WrapMode wrapMode;
         [System.NonSerialized] Dictionary<string, AnimationState> m_States;
         [System.NonSerialized] string m_Playing;
 
@@ -47,14 +44,11 @@ namespace UnityEngine
 
         // null when there is no clip of that name, as in Unity.
         public AnimationState this[string name] { get { AnimationState s; return States.TryGetValue(name, out s) ? s : null; } }
-        public bool isPlaying { get { return m_Playing != null; } }
 
         public void AddClip(AnimationClip clip, string newName)
         {
             States[newName] = new AnimationState { clip = clip, name = newName, wrapMode = clip.wrapMode };
         }
-        public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s != null ? s.clip : null; }
-        public bool Play() { return clip != null && Play(clip.name); }
         public bool Play(string animation)
         {
             AnimationState s = this[animation];
@@ -66,8 +60,6 @@ namespace UnityEngine
             return true;
         }
         public bool IsPlaying(string name) { return m_Playing == name; }
-        public void Stop() { m_Playing = null; foreach (AnimationState o in States.Values) o.enabled = false; }
-        public void Stop(string name) { if (m_Playing == name) Stop(); }
     }
 
     public class RuntimeAnimatorController : Object

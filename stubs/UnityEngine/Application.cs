@@ -28,8 +28,6 @@ namespace UnityEngine
     public static class Application
     {
         public static RuntimePlatform platform { get { return Settings.Platform; } }
-        public static bool isPlaying { get { return true; } }
-        public static string version { get { return "1.0"; } }
         public static string dataPath { get { return Settings.DataPath.Replace('\\', '/'); } }
         public static string streamingAssetsPath { get { return dataPath + "/StreamingAssets"; } }
         public static string persistentDataPath
@@ -105,7 +103,6 @@ namespace UnityEngine
         static int s_Level = 3;
 
         public static int GetQualityLevel() { return s_Level; }
-        public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
         public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_Level = Mathf.Clamp(index, 0, names.Length - 1); }
     }
 

@@ -31,7 +31,6 @@ namespace UnityEngine
                 return null;
             }
         }
-        public static Camera current { get { return null; } }
         public static Camera[] allCameras
         {
             get

@@ -26,7 +26,6 @@ namespace UnityEngine
 
     public sealed class WaitForEndOfFrame : YieldInstruction { }
 
-
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -35,41 +34,21 @@ namespace UnityEngine
         public virtual void Reset() { }
     }
 
-
-
-
-    // Base of the engine's asynchronous operations (engine-io's loaders subclass it): a subclass either
+    // Base of the engine's asynchronous operations (the bundle, scene and web request loaders subclass it): a subclass either
     // overrides isDone/progress, or reports with SetProgress and finishes with SetDone (on the main thread,
-    // e.g. from Poll, which the engine calls every frame). completed is raised by SetDone or, for an
-    // overridden isDone, when the engine first sees it done.
+    // e.g. from Poll, which the engine calls every frame).
     public class AsyncOperation : YieldInstruction
     {
         bool m_Done;
         float m_Progress;
-        Action<AsyncOperation> m_Completed;
 
         public AsyncOperation() { EngineHost.RegisterOperation(this); }
 
         public virtual bool isDone { get { if (!m_Done) Poll(); return m_Done; } }
         public virtual float progress { get { if (!m_Done) Poll(); return m_Done ? 1f : m_Progress; } }
-        public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
-
-        public event Action<AsyncOperation> completed
-        {
-            add { if (m_Done) value(this); else m_Completed += value; }
-            remove { m_Completed -= value; }
-        }
 
         protected internal virtual void Poll() { }
         protected internal void SetProgress(float value) { m_Progress = value; }
-        protected internal void SetDone()
-        {
-            if (m_Done) return;
-            m_Done = true;
-            Action<AsyncOperation> handlers = m_Completed;
-            m_Completed = null;
-            if (handlers != null) handlers(this);
-        }
+        protected internal void SetDone() { m_Done = true; }
     }
 }

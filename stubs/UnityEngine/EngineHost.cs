@@ -21,7 +21,7 @@ namespace UnityEngine
         // Every Debug line as "Log: ...", "Warning: ...", "Error: ...", "Exception: ...".
         public static IList<string> Log { get { return s_Log; } }
 
-        // For the engine's own loaders (engine-io): run once a frame before Update, told of Reset,
+        // For the engine's own loaders: run once a frame before Update, told of Reset,
         // and asked whether real IO is pending (RunUntil then sleeps between frames).
         internal static event Action FrameHook;
         internal static event Action Resetting;
@@ -128,7 +128,7 @@ namespace UnityEngine
             }
         }
 
-        // Scene change (engine-io's SceneManager): every root object not kept by DontDestroyOnLoad goes.
+        // Scene change (SceneManager): every root object not kept by DontDestroyOnLoad goes.
         internal static void DestroySceneObjects()
         {
             foreach (GameObject go in s_GameObjects.ToArray())

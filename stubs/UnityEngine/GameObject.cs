@@ -60,7 +60,7 @@ namespace UnityEngine
 
         // A scope in which new objects get no messages (Instantiate sends them once the copy is whole).
         internal static IDisposable SuspendMessages() { s_SuspendMessages++; return new Scope(() => s_SuspendMessages--); }
-        // A scope in which new objects are assets: outside the scene, no messages (engine-io's loaders).
+        // A scope in which new objects are assets: outside the scene, no messages (the asset loaders).
         internal static IDisposable AssetScope() { s_AssetScope++; return new Scope(() => s_AssetScope--); }
         internal static bool MessagesSuspended { get { return s_SuspendMessages > 0; } }
 
@@ -98,8 +98,7 @@ namespace UnityEngine
         public Component AddComponent(Type componentType)
         {
             foreach (RequireComponent rc in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type t in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (t != null && GetComponent(t) == null) AddComponent(t);
+                if (GetComponent(rc.m_Type0) == null) AddComponent(rc.m_Type0);
             Component c = CreateComponent(componentType);
             MonoBehaviour mb = c as MonoBehaviour;
             if (mb != null && s_SuspendMessages == 0 && activeInHierarchy) EngineHost.Activate(mb);
@@ -112,18 +111,11 @@ namespace UnityEngine
             foreach (Component c in m_Components) if (type.IsInstanceOfType(c) && !c.m_Destroyed) return c;
             return null;
         }
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_Components) if (c.GetType().Name == type && !c.m_Destroyed) return c;
-            return null;
-        }
         public T[] GetComponents<T>() { var l = new List<T>(); Collect(this, typeof(T), l, false, true); return l.ToArray(); }
         public Component[] GetComponents(Type type) { var l = new List<Component>(); Collect(this, type, l, false, true); return l.ToArray(); }
-        public void GetComponents<T>(List<T> results) { results.Clear(); Collect(this, typeof(T), results, false, true); }
 
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
         public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
-        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
             var l = new List<Component>();
@@ -132,12 +124,6 @@ namespace UnityEngine
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { var l = new List<T>(); Collect(this, typeof(T), l, true, includeInactive); return l.ToArray(); }
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-        {
-            var l = new List<Component>();
-            Collect(this, type, l, true, includeInactive);
-            return l.ToArray();
-        }
 
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
         public Component GetComponentInParent(Type type)
@@ -163,7 +149,6 @@ namespace UnityEngine
 
         public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;

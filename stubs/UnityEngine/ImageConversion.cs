@@ -16,9 +16,7 @@ namespace UnityEngine
         Color32[] Pixels { get { return m_Pixels ?? (m_Pixels = new Color32[m_Width * m_Height]); } }
 
         public Color32[] GetPixels32() { return (Color32[])Pixels.Clone(); }
-        public Color[] GetPixels() { return Array.ConvertAll(Pixels, c => (Color)c); }
         public void SetPixels32(Color32[] colors) { m_Pixels = (Color32[])colors.Clone(); }
-        public void SetPixels(Color[] colors) { m_Pixels = Array.ConvertAll(colors, c => (Color32)c); }
         public void Apply() { }
 
         // Replaces size and pixels with the image's; false when the bytes are no image.

@@ -37,16 +37,11 @@ namespace UnityEngine
         static Touch[] s_Touches = new Touch[0];
 
         public static Vector3 mousePosition { get; private set; }
-        public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
         public static int touchCount { get { return s_Touches.Length; } }
 
         public static Touch GetTouch(int index) { return s_Touches[index]; }
         public static bool GetKey(KeyCode key) { return s_Held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return s_Down.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return s_Up.Contains(key); }
-        public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
 
         internal static void Queue(KeyCode key, bool down) { lock (s_KeyQueue) s_KeyQueue.Add(new KeyValuePair<KeyCode, bool>(key, down)); }
 

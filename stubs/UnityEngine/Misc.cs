@@ -34,8 +34,6 @@ namespace UnityEngine.UI
     public class Text : MonoBehaviour
     {
         public string text { get; set; } = "";
-        public Color color { get; set; } = Color.white;
-        public int fontSize { get; set; } = 14;
     }
 }
 

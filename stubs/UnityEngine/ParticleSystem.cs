@@ -3,14 +3,8 @@ namespace UnityEngine
 {
     public sealed class ParticleSystem : Component
     {
-        // A view on the system's settings, as in Unity: setting a property through a copy changes the system.
-        public struct MainModule
-        {
-            readonly ParticleSystem m_System;
-            internal MainModule(ParticleSystem system) { m_System = system; }
-            public float duration { get { return m_System.duration; } set { m_System.duration = value; } }
-            public bool loop { get { return m_System.loop; } set { m_System.loop = value; } }
-        }
+        // A view on the system's settings, as in Unity (the scripts read none).
+        public struct MainModule { }
 
         public float duration = 5f;
         public bool loop = true;
@@ -18,7 +12,7 @@ namespace UnityEngine
         bool m_Paused;
         float m_StartTime;
 
-        public MainModule main { get { return new MainModule(this); } }
+        public MainModule main { get { return new MainModule(); } }
         public bool isPlaying { get { return m_Playing && !m_Paused && (loop || Time.time - m_StartTime < duration); } }
 
         public void Play() { Play(true); }

@@ -38,12 +38,7 @@ namespace UnityEngine
         }
     }
 
-    public class Collision
-    {
-        public Collider collider { get; internal set; }
-        public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
-    }
+    public class Collision { }
 
     public struct RaycastHit
     {
@@ -133,15 +128,10 @@ namespace UnityEngine
         public Transform transform { get { return collider != null ? collider.transform : null; } }
         public Vector2 point { get; set; }
         public float distance { get; set; }
-
-        public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
     }
 
     public static class Physics2D
     {
-        public const int DefaultRaycastLayers = -5;
-
-
         // The nearest enabled 2D collider whose bounds (in x and y) the ray meets; a zero direction tests the point.
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
         {

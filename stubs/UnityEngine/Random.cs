@@ -6,7 +6,6 @@ namespace UnityEngine
         static System.Random s_Random = new System.Random();
 
         public static void InitState(int seed) { s_Random = new System.Random(seed); }
-        public static float value { get { return (float)s_Random.NextDouble(); } }
         // Both ends inclusive, as Unity's float Range.
         public static float Range(float min, float max) { return min + (max - min) * (float)(s_Random.Next(0, 16777217) / 16777216.0); }
         // max exclusive (unless min == max), as Unity's int Range.

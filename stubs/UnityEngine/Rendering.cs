@@ -27,7 +27,6 @@ namespace UnityEngine
     {
         Dictionary<string, Color> m_Colors = new Dictionary<string, Color>();
         Dictionary<string, float> m_Floats = new Dictionary<string, float>();
-        Dictionary<string, Texture> m_Textures = new Dictionary<string, Texture>();
         Dictionary<string, Vector2> m_Offsets = new Dictionary<string, Vector2>();
 
         public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }
@@ -39,8 +38,6 @@ namespace UnityEngine
         }
 
         public Shader shader { get; set; }
-        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-        public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
         public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
 
         static T Get<T>(Dictionary<string, T> d, string name, T fallback) { T v; return d.TryGetValue(name, out v) ? v : fallback; }
@@ -48,9 +45,6 @@ namespace UnityEngine
         public void SetColor(string name, Color value) { m_Colors[name] = value; }
         public Color GetColor(string name) { return Get(m_Colors, name, Color.white); }
         public void SetFloat(string name, float value) { m_Floats[name] = value; }
-        public float GetFloat(string name) { return Get(m_Floats, name, 0f); }
-        public void SetTexture(string name, Texture value) { m_Textures[name] = value; }
-        public Texture GetTexture(string name) { return Get(m_Textures, name, null); }
         public void SetTextureOffset(string name, Vector2 value) { m_Offsets[name] = value; }
         public Vector2 GetTextureOffset(string name) { return Get(m_Offsets, name, Vector2.zero); }
 
@@ -58,7 +52,6 @@ namespace UnityEngine
         {
             m_Colors = new Dictionary<string, Color>(mat.m_Colors);
             m_Floats = new Dictionary<string, float>(mat.m_Floats);
-            m_Textures = new Dictionary<string, Texture>(mat.m_Textures);
             m_Offsets = new Dictionary<string, Vector2>(mat.m_Offsets);
         }
 
@@ -103,17 +96,13 @@ namespace UnityEngine
 
     public class MeshRenderer : Renderer { }
 
-    public sealed class MeshFilter : Component
-    {
-        public Mesh sharedMesh;
-    }
+    public sealed class MeshFilter : Component { }
 
     public sealed class SpriteRenderer : Renderer
     {
         Vector2? m_Size;
 
         public Sprite sprite;
-        public Color color = Color.white;
 
         // The sprite's size unless one is set (sliced and tiled sprites).
         public Vector2 size
@@ -132,7 +121,5 @@ namespace UnityEngine
     public sealed class TextMesh : Component
     {
         public string text = "";
-        public Color color = Color.white;
-        public int fontSize;
     }
 }

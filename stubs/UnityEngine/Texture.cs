@@ -1,4 +1,4 @@
-// Stand-in for Unity's textures and sprites: sizes and settings (engine-io adds image decoding and encoding).
+// Stand-in for Unity's textures and sprites: sizes and settings (decoding and encoding in ImageConversion.cs).
 namespace UnityEngine
 {
     public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, BGRA32 = 14, ETC_RGB4 = 34, ETC2_RGBA8 = 47 }

@@ -68,6 +68,5 @@ namespace LuaInterface
     {
         public static void Log(string msg) { UnityEngine.Debug.Log(msg); }
         public static void LogWarning(string msg) { UnityEngine.Debug.LogWarning(msg); }
-        public static void LogError(string msg) { UnityEngine.Debug.LogError(msg); }
     }
 }

@@ -17,7 +17,6 @@ public class UIPanel : MonoBehaviour
     public delegate void OnClippingMoved(UIPanel panel);
     public delegate Material OnCreateMaterial(UIWidget widget, Material mat);
 
-    public float alpha = 1f;
     public int depth;
 }
 

@@ -12,10 +12,7 @@ namespace Spine
         public float duration;
     }
 
-    public class Event
-    {
-        public string Name;
-    }
+    public class Event { }
 
     public class TrackEntry
     {
@@ -31,7 +28,6 @@ namespace Spine
         public delegate void TrackEntryEventDelegate(TrackEntry trackEntry, Event e);
 
         public event TrackEntryDelegate Start, End, Complete;
-        public event TrackEntryEventDelegate Event;
 
         readonly Func<string, Animation> find;
         readonly Dictionary<int, TrackEntry> tracks = new Dictionary<int, TrackEntry>();

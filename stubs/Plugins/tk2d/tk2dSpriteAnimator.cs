@@ -43,7 +43,6 @@ public class tk2dSpriteAnimator : MonoBehaviour
     float clipFps;
     bool playing;
 
-    public tk2dSpriteAnimationClip CurrentClip { get { return currentClip; } }
     public bool Playing { get { return playing; } }
 
     // 0 or less plays the clip at its own fps.
