@@ -254,24 +254,6 @@ namespace FishNetMsgProtocol
 	{
 		public OneDeskState() { }
 
-		private int _deskid = default(int);
-		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"deskid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValue(default(int))]
-		public int deskid
-		{
-			get { return _deskid; }
-			set { _deskid = value; }
-		}
-
-		private int _playernum = default(int);
-		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"playernum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValue(default(int))]
-		public int playernum
-		{
-			get { return _playernum; }
-			set { _playernum = value; }
-		}
-
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			=> global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
@@ -282,13 +264,6 @@ namespace FishNetMsgProtocol
 	public partial class SRspBroadCast_Desk : global::ProtoBuf.IExtensible
 	{
 		public SRspBroadCast_Desk() { }
-
-		private readonly global::System.Collections.Generic.List<OneDeskState> _desks = new global::System.Collections.Generic.List<OneDeskState>();
-		[global::ProtoBuf.ProtoMember(1, Name = @"desks", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<OneDeskState> desks
-		{
-			get { return _desks; }
-		}
 
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -13,11 +13,6 @@ namespace BraveRix.Fishing3D
             m_OptType = optType;
         }
 
-        public FishOptType OptType
-        {
-            get { return m_OptType; }
-        }
-
         /// <summary>
         /// Runs once a frame. bRemove drops this operation from the fish; returning false ends the
         /// fish itself.

@@ -9,8 +9,6 @@ namespace PureMVC.Interfaces
     {
         void RegisterProxy(IProxy proxy);
 
-        IProxy RetrieveProxy(string proxyName);
-
         IProxy RemoveProxy(string proxyName);
 
         void RegisterCommand(string notificationName, Func<ICommand> commandFunc);
@@ -22,7 +20,5 @@ namespace PureMVC.Interfaces
         IMediator RetrieveMediator(string mediatorName);
 
         IMediator RemoveMediator(string mediatorName);
-
-        void NotifyObservers(INotification notification);
     }
 }

@@ -7,8 +7,6 @@ namespace PureMVC.Interfaces
     {
         string MediatorName { get; }
 
-        object ViewComponent { get; set; }
-
         string[] ListNotificationInterests();
 
         void HandleNotification(INotification notification);

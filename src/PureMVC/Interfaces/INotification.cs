@@ -8,9 +8,5 @@ namespace PureMVC.Interfaces
         string Name { get; }
 
         object Body { get; set; }
-
-        string Type { get; set; }
-
-        string ToString();
     }
 }
