@@ -5,12 +5,11 @@ using System.IO;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
 using Newtonsoft.Json;
 
 namespace Servers
 {
-    public class ShopServer : IDisposable
+    public class ShopServer : HttpStandIn
     {
         // A shop's sub-account (login name -> this) and a coupon (code -> this): the server's data, set before use.
         public class Account { public string Password, UserCode, PlayerName, ChildCode, ChildName; }
@@ -19,58 +18,29 @@ namespace Servers
         public readonly Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         public readonly Dictionary<string, Coupon> Coupons = new Dictionary<string, Coupon>();
         readonly Dictionary<string, Account> sessions = new Dictionary<string, Account>();
-        readonly HttpListener listener = new HttpListener();
         readonly string signKey;
-
-        public int Port { get; private set; }
-        public string Url { get { return "http://127.0.0.1:" + Port; } }
 
         // signKey: the key the forms are signed with (the "sign" field: MD5 of "name=value&...&key=" + key, names sorted).
         public ShopServer(int port, string signKey)
         {
-            Port = port;
             this.signKey = signKey;
-            listener.Prefixes.Add(Url + "/manage/");
-            listener.Start();
-            new Thread(Serve) { IsBackground = true, Name = "ShopServer" }.Start();
-        }
-
-        void Serve()
-        {
-            while (listener.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = listener.GetContext(); }
-                catch (Exception) { return; }
-                new Thread(() => Answer(context)) { IsBackground = true }.Start();
-            }
+            Listen(port, "/manage/");
         }
 
         // The reply is URL-escaped JSON (the client unescapes it); "state" is "1" on success.
-        void Answer(HttpListenerContext context)
+        protected override byte[] Answer(HttpListenerRequest request, HttpListenerResponse response)
         {
-            HttpListenerResponse response = context.Response;
-            try
+            string body;
+            using (var reader = new StreamReader(request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
+            var form = new Dictionary<string, string>();
+            foreach (string pair in body.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                string body;
-                using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
-                var form = new Dictionary<string, string>();
-                foreach (string pair in body.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
-                {
-                    int eq = pair.IndexOf('=');
-                    if (eq > 0) form[pair.Substring(0, eq)] = Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
-                }
-                string reply;
-                lock (Accounts) reply = JsonConvert.SerializeObject(Handle(form));
-                byte[] bytes = Encoding.UTF8.GetBytes(Uri.EscapeDataString(reply));
-                response.ContentLength64 = bytes.Length;
-                response.OutputStream.Write(bytes, 0, bytes.Length);
-                response.Close();
+                int eq = pair.IndexOf('=');
+                if (eq > 0) form[pair.Substring(0, eq)] = Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
             }
-            catch (Exception)
-            {
-                response.Abort();
-            }
+            string reply;
+            lock (Accounts) reply = JsonConvert.SerializeObject(Handle(form));
+            return Encoding.UTF8.GetBytes(Uri.EscapeDataString(reply));
         }
 
         object Handle(Dictionary<string, string> form)
@@ -128,11 +98,6 @@ namespace Servers
             plain.Append("key=").Append(signKey);
             using (MD5 md5 = MD5.Create())
                 return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(plain.ToString()))).Replace("-", "").ToLowerInvariant();
-        }
-
-        public void Dispose()
-        {
-            listener.Close();
         }
     }
 }

@@ -2,67 +2,27 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Threading;
 
 namespace Servers
 {
-    public class WebServer : IDisposable
+    public class WebServer : HttpStandIn
     {
-        readonly HttpListener listener = new HttpListener();
         readonly string root;
-
-        public int Port { get; private set; }
-        public string Url { get { return "http://127.0.0.1:" + Port; } }
 
         public WebServer(string folder, int port)
         {
             root = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            Port = port;
-            listener.Prefixes.Add(Url + "/");
-            listener.Start();
-            new Thread(Serve) { IsBackground = true, Name = "WebServer" }.Start();
-        }
-
-        void Serve()
-        {
-            while (listener.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = listener.GetContext(); }
-                catch (Exception) { return; }
-                new Thread(() => Answer(context)) { IsBackground = true }.Start();
-            }
+            Listen(port, "/");
         }
 
         // GET /a/b?query answers the file {folder}/a/b, or 404.
-        void Answer(HttpListenerContext context)
+        protected override byte[] Answer(HttpListenerRequest request, HttpListenerResponse response)
         {
-            HttpListenerResponse response = context.Response;
-            try
-            {
-                string relative = Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/');
-                string path = Path.GetFullPath(Path.Combine(root, relative));
-                if (path.StartsWith(root, StringComparison.Ordinal) && File.Exists(path))
-                {
-                    byte[] bytes = File.ReadAllBytes(path);
-                    response.ContentLength64 = bytes.Length;
-                    response.OutputStream.Write(bytes, 0, bytes.Length);
-                }
-                else
-                {
-                    response.StatusCode = 404;
-                }
-                response.Close();
-            }
-            catch (Exception)
-            {
-                response.Abort();
-            }
-        }
-
-        public void Dispose()
-        {
-            listener.Close();
+            string relative = Uri.UnescapeDataString(request.Url.AbsolutePath).TrimStart('/');
+            string path = Path.GetFullPath(Path.Combine(root, relative));
+            if (path.StartsWith(root, StringComparison.Ordinal) && File.Exists(path)) return File.ReadAllBytes(path);
+            response.StatusCode = 404;
+            return null;
         }
     }
 }
