@@ -172,26 +172,34 @@ public class AssetBundleTests : IDisposable
     }
 
     [Fact]
-    public void ResourceManagerFetchesATextThroughItsDiskCache()
+    public void ResourceManagerFetchesATextATextureAndAClipThroughItsDiskCache()
     {
-        string served = Path.Combine(root, "web", TestGame.Name, "notice.txt");
-        Directory.CreateDirectory(Path.GetDirectoryName(served));
-        File.WriteAllText(served, "welcome");
-        var first = new GameObject("ResourceManager(Demo)").AddComponent<ResourceManager>();
-        Validate(first, web.Url);
-        TextAsset text = null;
-        first.LoadTextAssetResource("notice.txt", t => text = t);
-        Assert.True(EngineHost.RunUntil(() => text != null, 300, sleepMs: 2));
-        Assert.Equal("welcome", text.text);
-        Assert.True(first.CheckResourceLocalCache("notice.txt"));
-
-        // Gone from the server: a new manager reads the cached copy.
-        File.Delete(served);
-        var second = new GameObject("ResourceManager(Demo)").AddComponent<ResourceManager>();
-        Validate(second, web.Url);
-        text = null;
-        second.LoadTextAssetResource("notice.txt", t => text = t);
-        Assert.True(EngineHost.RunUntil(() => text != null, 300, sleepMs: 2));
-        Assert.Equal("welcome", text.text);
+        string served = Path.Combine(root, "web", TestGame.Name);
+        Directory.CreateDirectory(served);
+        File.WriteAllText(served + "/notice.txt", "welcome");
+        File.WriteAllBytes(served + "/banner.png", new Texture2D(3, 2).EncodeToPNG());
+        // A WAV of 250 samples at 1000 Hz (mono, 16 bit).
+        var wav = new BinaryWriter(File.Create(served + "/voice.wav"));
+        wav.Write("RIFF0000WAVEfmt ".ToCharArray()); wav.Write(16); wav.Write(65537); wav.Write(1000); wav.Write(2000); wav.Write(1048578);
+        wav.Write("data".ToCharArray()); wav.Write(500); wav.Write(new byte[500]);
+        wav.Close();
+        for (int run = 0; run < 2; run++)
+        {
+            // The second time the files are gone from the server: a new manager reads the cached copies.
+            var manager = new GameObject("ResourceManager(Demo)").AddComponent<ResourceManager>();
+            Validate(manager, web.Url);
+            TextAsset text = null;
+            Texture texture = null;
+            AudioClip clip = null;
+            manager.LoadTextAssetResource("notice.txt", t => text = t);
+            manager.LoadTextureResource("banner.png", t => texture = t);
+            manager.LoadAudioClipResource("voice.wav", c => clip = c);
+            Assert.True(EngineHost.RunUntil(() => text != null && texture != null && clip != null, 300, sleepMs: 2));
+            Assert.Equal("welcome", text.text);
+            Assert.Equal(3, texture.width);
+            Assert.Equal(0.25f, clip.length);
+            Assert.True(EngineHost.RunUntil(() => manager.CheckResourceLocalCache("voice.wav"), 300, sleepMs: 2));
+            if (run == 0) Directory.Delete(served, true);
+        }
     }
 }

@@ -1,11 +1,15 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using BraveRix;
+using DG.Tweening;
+using HedgehogTeam.EasyTouch;
 using LuaFramework;
 using LuaInterface;
 using Servers;
 using UnityEngine;
+using UnityEngine.Rendering;
 using Xunit;
 
 // The Lua framework as StartLuaFrameworkCommand, CheckResUpdateCommand and LoadSceneCommand start it, on the test
@@ -81,6 +85,29 @@ public class LuaFrameworkTests : IDisposable
         Assert.Equal(dir + "/ui/panel.lua", LuaFileUtils.Instance.FindFile("UI/Panel"));
         lua.RemoveLuaPath(TestGame.Name);
         Assert.Null(LuaFileUtils.Instance.FindFile("UI/Panel"));
+    }
+
+    [Fact]
+    public void LuaCallsIntoTheAssetHeadInputSpriteAndListBindings()
+    {
+        LuaManager lua = Boot();
+        File.WriteAllBytes(Path.Combine(root, "web", "head.png"), new Texture2D(2, 2).EncodeToPNG());
+        new GameObject("EasyTouch").AddComponent<EasyTouch>();
+        var sprite = new GameObject("Sprite").AddComponent<tk2dBaseSprite>();
+        sprite.Collection = sprite.gameObject.AddComponent<tk2dSpriteCollectionData>();
+        sprite.Collection.spriteDefinitions = new[] { new tk2dSpriteDefinition { name = "gem" }, new tk2dSpriteDefinition { name = "coin" } };
+        var wrap = new GameObject("Wrap").AddComponent<UIWrapContent>();
+        foreach (string name in new[] { "b", "a" }) new GameObject(name).transform.SetParent(wrap.transform);
+        EngineHost.Step();
+        LuaTable r = (LuaTable)lua.GetFunction("CheckPlugins").Invoke(null, new object[] { TestGame.Name, web.Url + "/head.png",
+            sprite, new GameObject("Item").AddComponent<tk2dUIItem>(), wrap, new GameObject("List").AddComponent<SuperScrollListWrapper>(), new GameObject("Row") }, typeof(LuaTable));
+        EngineHost.Touch(new Vector2(100, 100), TouchPhase.Began);
+        EngineHost.Step();
+        EngineHost.Touch(new Vector2(100, 100), TouchPhase.Ended);
+        Assert.True(EngineHost.RunUntil(() => r["greeting"] != null && r["hero"] != null && r["photo"] != null && r["tapped"] != null, 3000, sleepMs: 2));
+        Assert.Equal("hello", ((TextAsset)r["greeting"]).text);
+        Assert.Equal(new object[] { true, true, true, true, 1.0, true, "01", 3.0, ShadowCastingMode.TwoSided, AxisConstraint.Y },
+            new[] { "done", "hero", "photo", "spriteFound", "spriteId", "clicked", "wrapped", "rows", "shadow", "axis" }.Select(k => r[k]));
     }
 
     [Fact]
