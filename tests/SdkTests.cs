@@ -228,4 +228,38 @@ public class SdkTests : IDisposable
         Assert.Equal("Test!!!!!！", tip.transform.Find("Window/LabelPopup").GetComponent<UILabel>().text);
         Assert.True(EngineHost.RunUntil(() => tip == null, 300));
     }
+
+    // The SDK test screen (jobs 27, 29): a WeChat share of a screenshot that the phone confirms, a mini-program, the
+    // device's answers as tips (device info, saved login info; the device stand-in answers nothing), a copy to the
+    // clipboard, a web page, a payment refused (no pay validation URL without the hidden profile), no ad loaded.
+    [Fact]
+    public void TheTestScreenSharesShowsTheDeviceOpensAPageAndRefusesPayAndAds()
+    {
+        var window = new GameObject("MainWindow");
+        var testGo = new GameObject("MyTest");
+        testGo.SetActive(false);
+        var test = testGo.AddComponent<MyTest>();
+        test.UIMainWindow = window;
+        test.InputText = testGo.AddComponent<UIInput>();
+        test.ButtonWeiXin = new[] { new GameObject("Button2"), new GameObject("Button6") };
+        test.ButtonOther = new[] { "Button4", "Button14", "Button15", "Button18", "Button20", "Button21" }.Select(n => new GameObject(n)).ToArray();
+        test.ButtonZeusSDK = new[] { new GameObject("Button2") };
+        test.ButtonQQ = test.ButtonAds = new GameObject[0];
+        testGo.SetActive(true);
+        EngineHost.Step();
+
+        Click(test.ButtonWeiXin[0].transform);
+        Assert.True(EngineHost.RunUntil(() => File.Exists(Path.Combine(Application.persistentDataPath, "screenshot.png")), 5));
+        Phone("code={45};msg={ok}");
+        Assert.True(EngineHost.RunUntil(() => EngineHost.Log.Contains("Log: Error:"), 30));
+        Click(test.ButtonWeiXin[1].transform);
+        foreach (GameObject button in test.ButtonOther) Click(button.transform);
+        Click(test.ButtonZeusSDK[0].transform);
+        Assert.True(EngineHost.RunUntil(() => EngineHost.Log.Contains("Log: WebViewObject.LoadURL: http://www.game-site.example"), 30));
+        Assert.Contains("Log: Error:error!", EngineHost.Log);
+        Assert.True(EngineHost.RunUntil(() => window.GetComponentsInChildren<MessageTips>().Length == 4, 30));
+        Assert.Equal(new[] { "DeviceID:", "保存成功！", "Rememb:0", "支付失败，请联系客服！" },
+            window.GetComponentsInChildren<MessageTips>().Select(t => t.transform.Find("Window/LabelPopup").GetComponent<UILabel>().text));
+        Assert.DoesNotContain(EngineHost.Log, l => l.StartsWith("Exception"));
+    }
 }
