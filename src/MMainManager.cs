@@ -14,10 +14,11 @@ public class MMainManager : MTokenUtils
 	public static MMainManager mInstance { get; private set; }
 	
 	/// <summary>
-	/// Assumes parent was assigned elsewhere before the first call; it starts as null here.
+	/// The first call makes the pool, under MainWindow, from the Main/Panel_Main prefab.
 	/// </summary>
 	public static MMainManager Init()
 	{
+		if ( parent == null ) parent = new MTokenManager<MMainManager>( GameObject.Find( "MainWindow" ), GetPrefab( null, "Main/Panel_Main" ), "Main/Panel_Main" );
         MMainManager result = parent.Add( 0f, 0f, 0f, 0f );
         if( result == null )
         {

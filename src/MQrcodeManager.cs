@@ -26,6 +26,7 @@ public class MQrcodeManager: MTokenUtils
 	public static MQrcodeManager mInstance{ get; private set; }
 	public static MTokenManager<MQrcodeManager> parent;
 	public static MQrcodeManager Init(Action<string> callback=null){
+		if (parent == null) parent = new MTokenManager<MQrcodeManager> (GameObject.Find ("MainWindow"), GetPrefab (null, "Main/Panel_Qrcode"), "Main/Panel_Qrcode");
 		MQrcodeManager mBase = parent.Add (0, 0, 0, 0);
 		if (mBase == null) {
 			return null;

@@ -13,5 +13,7 @@ static class FreshStart
         MHandlerWeiXin.getInstance().StateWeiXinLogin = new MBaseState();
         MessageTips.parent = null;
         MessageDialogWindow.parent = null;
+        MMainManager.parent = null;
+        MQrcodeManager.parent = null;
     }
 }

@@ -194,6 +194,24 @@ public class SdkTests : IDisposable
         Assert.Equal("CP-2024", decoder.resultText.text);
     }
 
+    // The shop's main panel opens the scan panel with the camera on its texture; back home brings the main panel again.
+    [Fact]
+    public void TheMainPanelOpensTheScanPanelAndBackHomeReturnsToIt()
+    {
+        new GameObject("MainWindow");
+        MMainManager main = MMainManager.Init();
+        Click(main.BtnScanCode.transform);
+        MQrcodeManager scan = MQrcodeManager.mInstance;
+        Assert.Equal("MainWindow", scan.transform.parent.name);
+        Assert.Same(scan.TetureCam, GameObject.Find("QRCode").GetComponent<DeviceCameraController>().webCamTexture);
+        Assert.False(main.gameObject.activeSelf);
+
+        Click(scan.BtnBackHome.transform);
+        Assert.False(scan.gameObject.activeSelf);
+        Assert.True(main.gameObject.activeSelf);
+        Assert.Same(main, MMainManager.mInstance);
+    }
+
     [Fact]
     public void LogoutAsksInADialogAndTheTestScreenShowsTips()
     {
