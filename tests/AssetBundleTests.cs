@@ -164,8 +164,17 @@ public class AssetBundleTests : IDisposable
         manager.LoadObjectAsync("Hero", false, o => hero = o);
         Assert.True(EngineHost.RunUntil(() => hero != null, 300, sleepMs: 2));
         byte[] served = File.ReadAllBytes(Path.Combine(root, "web/demo/u_2018_2_9/android/ab/shared"));
-        // The repair writes the file on a worker thread: a read while it writes is refused, so look again.
-        Func<bool> repaired = () => { try { return File.ReadAllBytes(Local("ab/shared")).SequenceEqual(served); } catch (IOException) { return false; } };
+        // The repair writes the file on a worker thread. A plain read (File.ReadAllBytes shares no writing) made that
+        // write fail with a sharing violation when it came first, so the file is read letting the writer in.
+        Func<bool> repaired = () =>
+        {
+            using (var file = new FileStream(Local("ab/shared"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var read = new MemoryStream())
+            {
+                file.CopyTo(read);
+                return read.ToArray().SequenceEqual(served);
+            }
+        };
         Assert.True(EngineHost.RunUntil(repaired, 300, sleepMs: 2));
         string error;
         Assert.Equal(1, manager.GetLoadedAssetBundle("shared", out error).m_ReferencedCount);
