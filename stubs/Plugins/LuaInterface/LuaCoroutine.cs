@@ -34,6 +34,11 @@ end";
             behaviour = mb;
             lock (state.sync)
             {
+                // A state disposed while LuaManager was still setting it up has nothing left to register in.
+                if (state.lua == null)
+                {
+                    return;
+                }
                 state.Load(Encoding.UTF8.GetBytes(Chunk), "@LuaCoroutine.lua");
                 state.PushWrapped(Wait);
                 state.Call(1, 1);
