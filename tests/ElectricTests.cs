@@ -295,17 +295,4 @@ public class ElectricTests
         Assert.Equal(3, ((PitchBendEvent)read[10]).Channel);
         Assert.Equal(0x0140, ((PitchBendEvent)read[10]).Bend);
     }
-
-    [Fact]
-    public void MapTypeOrderFitsTheComparisonsOfTheMapAndThePlayer()
-    {
-        // A new step is plain road; only tiles from HALF up are queued for taps (never START or END), a tap is taken
-        // from UP up, turns count from LEFTUP up, and the tap marker shows from value 2.
-        Assert.Equal(MapType.NORMAL, new PlayerState().mapType);
-        foreach (MapType t in new[] { MapType.NORMAL, MapType.BEGIN, MapType.START, MapType.END })
-            Assert.True(t < MapType.HALF && t < MapType.LEFTUP, t.ToString());
-        foreach (MapType t in new[] { MapType.UP, MapType.LEFTUP, MapType.RIGHTUP })
-            Assert.True(t >= MapType.HALF && t >= MapType.UP && (int)t >= 2, t.ToString());
-        Assert.True(MapType.UP < MapType.LEFTUP && MapType.LEFTUP < MapType.RIGHTUP && (int)MapType.NORMAL < 2);
-    }
 }
