@@ -18,6 +18,7 @@ public class LuaFramework_LuaHelperWrap
 		L.RegFunction("GetAudioManager", new LuaCSFunction(LuaFramework_LuaHelperWrap.GetAudioManager));
 		L.RegFunction("AddAudioManager", new LuaCSFunction(LuaFramework_LuaHelperWrap.AddAudioManager));
 		L.RegFunction("RemoveAudioManager", new LuaCSFunction(LuaFramework_LuaHelperWrap.RemoveAudioManager));
+		L.RegFunction("RegisterCommand", new LuaCSFunction(LuaFramework_LuaHelperWrap.RegisterCommand));
 		L.EndStaticLibs();
 	}
 
@@ -203,6 +204,26 @@ public class LuaFramework_LuaHelperWrap
 			bool b = LuaFramework.LuaHelper.RemoveAudioManager(name);
 			LuaDLL.lua_pushboolean(L, b);
 			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int RegisterCommand(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 3);
+			string name = ToLua.CheckString(L, 1);
+			LuaTable table = ToLua.CheckLuaTable(L, 2);
+			bool isSelf = LuaDLL.luaL_checkboolean(L, 3);
+			LuaFramework.LuaHelper.RegisterCommand(name, table, isSelf);
+			result = 0;
 		}
 		catch (Exception e)
 		{

@@ -7,6 +7,7 @@ using Utility = AssetBundles.Utility;
 using BraveRix;
 using BraveRix.Controller;
 using LuaFramework;
+using LuaInterface;
 using PureMVC.Interfaces;
 using PureMVC.Patterns.Mediator;
 using PureMVC.Patterns.Observer;
@@ -19,7 +20,12 @@ using Object = UnityEngine.Object;
 // Hot update and bundle loading against the web stand-in serving the test game.
 public class AssetBundleTests : IDisposable
 {
-    const string MainLua = "function Main(id, name, size) LuaFramework.LuaHelper.AddAudioManager(name .. id) end\nfunction createTable() return {} end\n";
+    // Main also registers a command for LuaStartGame and a macro of two sub-commands for LoadingProgress.
+    const string MainLua = "heard = {}\nfunction Main(id, name, size) LuaFramework.LuaHelper.AddAudioManager(name .. id)\n" +
+        "LuaFramework.LuaHelper.RegisterCommand('LuaStartGame', {Execute = function(self, n, t) heard.start = t.gameID .. ' ' .. t.gameName .. ' ' .. t.resUpdateBytes end}, true)\n" +
+        "LuaFramework.LuaHelper.RegisterCommand('LoadingProgress', {InitializeMacroCommand = function() return {\n" +
+        "{Execute = function(n, t) heard.order = (heard.order or '') .. '1' end}, {Execute = function(n, t) heard.order = heard.order .. '2' end}} end}, false) end\n" +
+        "function createTable() return {} end\nfunction Heard() return heard end\n";
 
     readonly string root = Path.Combine(Path.GetTempPath(), "assets-" + Guid.NewGuid().ToString("N"));
     readonly WebServer web;
@@ -92,10 +98,15 @@ public class AssetBundleTests : IDisposable
             Assert.True(EngineHost.RunUntil(() => watcher.heard.Any(n => n.Name == "LuaStartGame"), 3000, sleepMs: 2));
             Assert.DoesNotContain((byte)1, watcher.Stages());
             Assert.Equal(TestGame.Name, SceneManager.GetActiveScene().name);
+            LuaTable heard = LuaHelper.GetLuaManager().GetFunction("Heard").Invoke<LuaTable>();
+            Assert.Equal("7 Demo " + ((LoadingStageProgressVO)watcher.heard.Last(n => n.Name == "LoadScene").Body).resUpdateBytes, heard["start"]);
+            Assert.Matches("^(12)+$", (string)heard["order"]);
         }
         finally
         {
             AppFacade.Instance.RemoveMediator(watcher.MediatorName);
+            AppFacade.Instance.RemoveCommand("LuaStartGame");
+            AppFacade.Instance.RemoveCommand("LoadingProgress");
         }
     }
 

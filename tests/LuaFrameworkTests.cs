@@ -138,7 +138,7 @@ public class LuaFrameworkTests : IDisposable
     }
 
     [Fact]
-    public void MusicFromTheGameBundlePlaysFadesOutAndItsSwitchIsKept()
+    public void MusicAndSoundsFromTheGameBundlePlayFadeOutStopByIdOnARecycledSourceAndTheSwitchIsKept()
     {
         UpdateGame();
         AudioManager audio = LuaHelper.AddAudioManager(TestGame.Name);
@@ -147,9 +147,21 @@ public class LuaFrameworkTests : IDisposable
         Assert.True(EngineHost.RunUntil(() => (source = audio.GetComponentInChildren<AudioSource>()) != null && source.isPlaying, 3000, sleepMs: 2));
         Assert.Equal("bgm", source.clip.name);
 
-        audio.FadeOut(audio.GetMusicID(), 0f, 0.5f);
+        audio.FadeOut(audio.GetMusicID(), 0.2f, 0.5f);
         EngineHost.RunUntil(() => false, 20);
-        Assert.Equal(0f, source.volume, 2);
+        Assert.Equal(0.2f, source.volume, 4);
+
+        audio.SetAudioLoadingMode(false);
+        AudioSource ding = audio.transform.Find(audio.PlaySound("Sounds", "ding").ToString()).GetComponent<AudioSource>();
+        Assert.Equal("ding", ding.clip.name);
+        audio.StopAll();
+        EngineHost.RunUntil(() => false, 40);
+        // An async sound takes a recycled source, which answers to the id the sound was given.
+        audio.SetAudioLoadingMode(true);
+        int click = audio.PlaySound("Sounds", "click");
+        Assert.True(EngineHost.RunUntil(() => source.isPlaying || ding.isPlaying, 600, sleepMs: 2));
+        audio.Stop(click);
+        Assert.False(source.isPlaying || ding.isPlaying);
 
         audio.SetMusicSwitchState(false);
         Assert.False(LuaHelper.AddAudioManager("Other").GetMusicSwitchState());

@@ -17,8 +17,8 @@ namespace LuaFramework
         private class AudioSourceInfo
         {
             /// <summary>
-            /// Set once at creation and kept when the pooled object is reused. This is why
-            /// audioSourceIdDic stays valid after a source goes back to the pool.
+            /// Set at creation and kept when the pooled object is reused, unless a manual id is
+            /// given then; audioSourceIdDic is keyed by it.
             /// </summary>
             public int id;
             public string name;
@@ -501,15 +501,20 @@ namespace LuaFramework
         /// <returns></returns>
         private AudioSourceInfo GetAudioSourceInfo(string name, int manualID = int.MinValue)
         {
-            // A reused source keeps its original id and GameObject name. The manualID passed in is
-            // then ignored, so an id handed out before an async load may never match the source
-            // that actually plays.
+            // A reused source keeps its GameObject name. It takes the manualID when one is given,
+            // so an id handed out before an async load names the source that plays.
             if (this.unusedAudioSourceList.Count > 0)
             {
                 AudioSourceInfo audioSourceInfo = this.unusedAudioSourceList[0];
                 this.unusedAudioSourceList.RemoveAt(0);
                 this.usedAudioSourceList.Add(audioSourceInfo);
                 audioSourceInfo.name = name;
+                if (manualID != int.MinValue)
+                {
+                    this.audioSourceIdDic.Remove(audioSourceInfo.id);
+                    audioSourceInfo.id = manualID;
+                    this.audioSourceIdDic.Add(manualID, audioSourceInfo);
+                }
                 audioSourceInfo.gameObject.SetActive(true);
 
                 return audioSourceInfo;
@@ -669,8 +674,6 @@ namespace LuaFramework
                     }
                 }
 
-                // This synchronous path passes the package name, but the path below for music that
-                // is already playing ignores zipName.
                 AudioClip myClip2 = this.LoadAudioClip(zipName, clipName);
                 var audioSourceInfo = this.GetAudioSourceInfo(clipName);
                 AudioSource audioSource = audioSourceInfo.source;
@@ -722,7 +725,7 @@ namespace LuaFramework
                     return this.musicID;
                 }
 
-                AudioClip myClip2 = this.LoadAudioClip(clipName);
+                AudioClip myClip2 = this.LoadAudioClip(zipName, clipName);
                 this.musicAudioSource.clip = myClip2;
                 musicAudioSource.volume = volume;
                 musicAudioSource.pitch = pitch;
@@ -808,9 +811,7 @@ namespace LuaFramework
             }
             else
             {
-                // The synchronous sound path loads with the clip name as the package name and
-                // ignores zipName.
-                AudioClip myClip2 = this.LoadAudioClip(clipName);
+                AudioClip myClip2 = this.LoadAudioClip(zipName, clipName);
                 var audioSourceInfo = this.GetAudioSourceInfo(clipName);
                 AudioSource audioSource = audioSourceInfo.source;
                 audioSource.clip = myClip2;
@@ -865,14 +866,15 @@ namespace LuaFramework
                 // The fade is linear over roughly `second` seconds. For example, going from 1.0 to
                 // 0.2 over 2 s lowers the volume by 0.4 per second. A second of 0 divides by zero.
                 var deltaVolume = (source.volume - toVolume) / second;
-                // The fade stops early if the clip is cleared, for example by recycling. The final
-                // volume is not forced here, unlike the fade-in below.
+                // The fade stops early if the clip is cleared, for example by recycling.
                 while ((0 <= second) && source.clip)
                 {
                     source.volume -= deltaVolume * Time.deltaTime;
                     second -= Time.deltaTime;
                     yield return null;
                 }
+
+                source.volume = toVolume;
             }
         }
 

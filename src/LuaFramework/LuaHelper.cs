@@ -101,5 +101,21 @@ namespace LuaFramework
         }
 
         #endregion
+
+        /// <summary>
+        /// Registers a Lua command table under a notification name with the app facade: a table with
+        /// InitializeMacroCommand becomes a macro command, any other a simple command.
+        /// </summary>
+        public static void RegisterCommand(string notificationName, LuaInterface.LuaTable commandTable, bool isSelf)
+        {
+            if (commandTable.GetLuaFunction("InitializeMacroCommand") != null)
+            {
+                BraveRix.AppFacade.Instance.RegisterCommand(notificationName, () => new LuaMacroCommand(commandTable, isSelf));
+            }
+            else
+            {
+                BraveRix.AppFacade.Instance.RegisterCommand(notificationName, () => new LuaSimpleCommand(commandTable, isSelf));
+            }
+        }
     }
 }
