@@ -1,5 +1,6 @@
 // Stand-in for the QR code plug-in (QRCodeEncodeController, QRCodeDecodeController, DeviceCameraController, GalleryController, TBEasyWebCam): encoding and decoding of a Texture2D by ZXing.Net; the camera and gallery are a device (plain).
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using ZXing;
 using ZXing.Common;
@@ -37,7 +38,10 @@ public class QRCodeEncodeController : MonoBehaviour
         }
         if (format == BarcodeFormat.CODE_128 && (valueStr.Length < 1 || valueStr.Length > 80)) return -128;
 
-        BitMatrix matrix = new MultiFormatWriter().encode(valueStr, format, e_QRCodeWidth, e_QRCodeHeight);
+        // Text as UTF-8; a logo covers part of the code, so the highest error correction lets it still read.
+        var hints = new Dictionary<EncodeHintType, object> { { EncodeHintType.CHARACTER_SET, "UTF-8" } };
+        if (e_QRLogoTex != null) hints[EncodeHintType.ERROR_CORRECTION] = ZXing.QrCode.Internal.ErrorCorrectionLevel.H;
+        BitMatrix matrix = new MultiFormatWriter().encode(valueStr, format, e_QRCodeWidth, e_QRCodeHeight, hints);
         int w = matrix.Width, h = matrix.Height;
         var pixels = new Color32[w * h];
         // Texture rows run bottom-up; the matrix runs top-down.
