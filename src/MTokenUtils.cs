@@ -11,7 +11,8 @@ public class MTokenUtils : MonoBehaviour
     private bool _exists = true;
 
     /// <summary>
-    /// False once the token has vanished or been destroyed; the pool hands such tokens out again.
+    /// False once the token has vanished; the pool hands such tokens out again. A destroyed one
+    /// stays marked as existing, so it is never handed out.
     /// </summary>
     public bool Exists
     {
@@ -95,7 +96,6 @@ public class MTokenUtils : MonoBehaviour
 
     public void DestroyObj()
     {
-        _exists = false;
         Destroy(gameObject);
     }
 

@@ -99,6 +99,7 @@ public class MessageTips : MTokenUtils
 	/// </summary>
 	public static MessageTips Init( string mText, Vector3 mPosi, bool mMove, float mTime = 3 )
 	{
+		if ( parent == null ) parent = new MTokenManager<MessageTips>( GameObject.Find( "MainWindow" ), GetPrefab( null, "Message/MessageTips" ), "Message/MessageTips" );
         // Only x and y of the position are passed to the token manager; z is dropped.
         MessageTips result = parent.Add( mPosi.x, mPosi.y, 0f, 0f );
         if( result == null )

@@ -19,6 +19,7 @@ public class MessageWaiting : MTokenUtils
     /// </summary>
     public static MessageWaiting Init( Vector3 mPosi = new Vector3() )
 	{
+		if ( parent == null ) parent = new MTokenManager<MessageWaiting>( GameObject.Find( "MainWindow" ), GetPrefab( null, "Message/MessageWaiting" ), "Message/MessageWaiting" );
         // Defaults to the origin when no position is given.
         MessageWaiting result = parent.Add( mPosi.x, mPosi.y, 0f, 0f );
 		if ( result == null )
