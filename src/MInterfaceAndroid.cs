@@ -205,7 +205,7 @@ public class MInterfaceAndroid : MInterfaceDefault
             return;
         }
 
-        MHandlerWeiXin.getInstance().From_GetWeiXinLoginState(mMessage);
+        OnLoginState(mMessage);
     }
 
     private void OnLoginFail(string mMessage)
@@ -215,7 +215,27 @@ public class MInterfaceAndroid : MInterfaceDefault
             return;
         }
 
-        MHandlerWeiXin.getInstance().From_GetWeiXinLoginState("error");
+        OnLoginState("error");
+    }
+
+    /// <summary>
+    /// The login codes are shared: the answer goes to the QQ or SDK login while one runs, else to
+    /// WeiXin.
+    /// </summary>
+    private void OnLoginState(string mMessage)
+    {
+        if (MHandlerQQ.getInstance().StateQQLogin.RunState == 1)
+        {
+            MHandlerQQ.getInstance().From_GetQQLoginState(mMessage);
+        }
+        else if (MHandlerSDK.getInstance().StateSDKLogin.RunState == 1)
+        {
+            MHandlerSDK.getInstance().From_GetSDKLoginState(mMessage);
+        }
+        else
+        {
+            MHandlerWeiXin.getInstance().From_GetWeiXinLoginState(mMessage);
+        }
     }
 
     private void OnDownloadCancel(string mMessage)
