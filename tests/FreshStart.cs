@@ -11,7 +11,9 @@ static class FreshStart
         MGlobalDefine.getInstance().MGameData = new MGlobalData();
         MHandlerLocation.getInstance().StateStartLocation = new MBaseState();
         MHandlerWeiXin.getInstance().StateWeiXinLogin = new MBaseState();
+        MHandlerQQ.getInstance().StateQQLogin = new MBaseState();
         MessageTips.parent = null;
+        MessageWaiting.parent = null;
         MessageDialogWindow.parent = null;
         MMainManager.parent = null;
         MQrcodeManager.parent = null;

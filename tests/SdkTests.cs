@@ -93,7 +93,7 @@ public class SdkTests : IDisposable
     }
 
     [Fact]
-    public void WeChatLoginComesBackFromThePhoneAndAFailedOneIsAnError()
+    public void WeChatAndQQLoginsComeBackFromThePhoneAndAFailedOneIsAnError()
     {
         MInterfaceDefault.mInstance.InitInterface(done => { });
         string error = "unset";
@@ -115,6 +115,14 @@ public class SdkTests : IDisposable
         Assert.True(EngineHost.RunUntil(() => error != "unset", 30));
         Assert.Equal("error!", error);
         Assert.Null(player);
+
+        // The phone's answer goes to the login that runs: here QQ's.
+        MCallSDKFunction.getInstance().Call_QQLogin((e, p) => { error = e; player = p; });
+        EngineHost.Step();
+        Phone("code={12};msg={unionid={qq-0002};nickname={QQ玩家};sex={2};headimgurl={http://avatar.example/2/100}}");
+        Assert.True(EngineHost.RunUntil(() => player != null, 30));
+        Assert.Null(error);
+        Assert.Equal("qq-0002", player.UnionID);
     }
 
     [Fact]
@@ -136,24 +144,57 @@ public class SdkTests : IDisposable
         }
     }
 
+    // The shop app's start screen, as its scene holds it.
+    static MStartManager StartScreen()
+    {
+        var go = new GameObject("Panel_Start");
+        go.SetActive(false);
+        var start = go.AddComponent<MStartManager>();
+        start.Logo = new GameObject("Logo");
+        start.InputName = new GameObject("InputName").AddComponent<UIInput>();
+        start.InputPassword = new GameObject("InputPassword").AddComponent<UIInput>();
+        start.ToggleRemember = new GameObject("ToggleRemember").AddComponent<UIToggle>();
+        start.BtnLogin = new GameObject("BtnLogin");
+        go.SetActive(true);
+        EngineHost.Step();
+        return start;
+    }
+
+    static string TipText(MessageTips tip)
+    {
+        return tip.transform.Find("Window/LabelPopup").GetComponent<UILabel>().text;
+    }
+
     [Fact]
-    public void ShopLoginThenCouponCheckThenWriteOff()
+    public void ShopLoginFromTheStartScreenThenCouponCheckThenWriteOff()
     {
         using (var shop = new ShopServer(Settings.ShopPort, "<SHOP_SIGN_KEY>"))
         {
             shop.Accounts["shop01"] = new ShopServer.Account { Password = "pw01", UserCode = "U100", PlayerName = "店长", ChildCode = "C7", ChildName = "收银台" };
             shop.Coupons["CP-2024"] = new ShopServer.Coupon { Name = "满100减10", Note = "限堂食" };
             Data.Net_ShopServerURL = shop.Url;
-            new GameObject("MainWindow");
-            var common = MInterfaceCommon.mInstance;
-
-            string error = "unset";
-            common.Execute_LoginHandler("shop01", "bad", e => error = e);
-            Assert.Equal("用户名或密码错误", error);
-            common.Execute_LoginHandler("shop01", "pw01", e => error = e);
-            Assert.Null(error);
+            var window = new GameObject("MainWindow");
+            MStartManager start = StartScreen();
+            start.InputName.value = "shop01";
+            start.InputPassword.value = "bad";
+            start.ToggleRemember.value = true;
+            Click(start.BtnLogin.transform);
+            Assert.Equal("用户名或密码错误", TipText(window.GetComponentInChildren<MessageTips>()));
+            Assert.Null(MMainManager.mInstance);
+            start.InputPassword.value = "pw01";
+            Click(start.BtnLogin.transform);
             Assert.True(Data.IsOnlineStatus);
+            Assert.False(start.Logo.activeSelf);
+            Assert.Equal("MainWindow", MMainManager.mInstance.transform.parent.name);
             Assert.Equal("C7", MCallSDKData.getInstance().LoginInfo.shopchild.childcode);
+            // The next start screen shows the login the phone kept.
+            start = StartScreen();
+            Assert.Equal("shop01", start.InputName.value);
+            Assert.Equal("pw01", start.InputPassword.value);
+            Assert.True(start.ToggleRemember.value);
+
+            var common = MInterfaceCommon.mInstance;
+            string error = null;
 
             // An unknown code goes to the error panel, as MMainManager shows it.
             MCouponResults coupon = null;
@@ -183,7 +224,9 @@ public class SdkTests : IDisposable
     public void QrTextIsEncodedThenDecodedFromTheTexture()
     {
         Texture2D code = null;
-        BraveRix.QRCode.Encode("CP-2024", tex => code = tex, null, 0.15f, 256, 256);
+        var logo = new Texture2D(1, 1);
+        logo.SetPixels32(new[] { new Color32(255, 255, 255, 255) });
+        BraveRix.QRCode.Encode("优惠券CP-2024", tex => code = tex, logo, 0.15f, 256, 256);
         Assert.NotNull(code);
 
         var go = new GameObject("Decoder");
@@ -191,7 +234,7 @@ public class SdkTests : IDisposable
         decoder.targetTex = code;
         decoder.resultText = go.AddComponent<UnityEngine.UI.Text>();
         decoder.Decode();
-        Assert.Equal("CP-2024", decoder.resultText.text);
+        Assert.Equal("优惠券CP-2024", decoder.resultText.text);
     }
 
     // The shop's main panel opens the scan panel with the camera on its texture; back home brings the main panel again.
@@ -243,13 +286,25 @@ public class SdkTests : IDisposable
         EngineHost.Step();
         EngineHost.KeyUp(KeyCode.T);
         MessageTips tip = window.GetComponentInChildren<MessageTips>();
-        Assert.Equal("Test!!!!!！", tip.transform.Find("Window/LabelPopup").GetComponent<UILabel>().text);
+        Assert.Equal("Test!!!!!！", TipText(tip));
         Assert.True(EngineHost.RunUntil(() => tip == null, 300));
+        // A tip after the first has gone is a new one.
+        EngineHost.KeyDown(KeyCode.T);
+        EngineHost.Step();
+        EngineHost.KeyUp(KeyCode.T);
+        Assert.Equal("Test!!!!!！", TipText(window.GetComponentInChildren<MessageTips>()));
+
+        // The waiting spinner shows until it is hidden.
+        MessageWaiting.Init();
+        Assert.Equal("MainWindow", MessageWaiting.mInstance.transform.parent.name);
+        MessageWaiting.Hide();
+        EngineHost.Step();
+        Assert.Null(window.GetComponentInChildren<MessageWaiting>());
     }
 
     // The SDK test screen (jobs 27, 29): a WeChat share of a screenshot that the phone confirms, a mini-program, the
-    // device's answers as tips (device info, saved login info; the device stand-in answers nothing), a copy to the
-    // clipboard, a web page, a payment refused (no pay validation URL without the hidden profile), no ad loaded.
+    // device's answers as tips (device info, saved login info), a copy to the clipboard pasted back, a web page, a
+    // payment refused (no pay validation URL without the hidden profile), no ad loaded.
     [Fact]
     public void TheTestScreenSharesShowsTheDeviceOpensAPageAndRefusesPayAndAds()
     {
@@ -259,8 +314,9 @@ public class SdkTests : IDisposable
         var test = testGo.AddComponent<MyTest>();
         test.UIMainWindow = window;
         test.InputText = testGo.AddComponent<UIInput>();
+        test.InputText.value = "CP-2024";
         test.ButtonWeiXin = new[] { new GameObject("Button2"), new GameObject("Button6") };
-        test.ButtonOther = new[] { "Button4", "Button14", "Button15", "Button18", "Button20", "Button21" }.Select(n => new GameObject(n)).ToArray();
+        test.ButtonOther = new[] { "Button4", "Button14", "Button15", "Button18", "Button19", "Button20", "Button21" }.Select(n => new GameObject(n)).ToArray();
         test.ButtonZeusSDK = new[] { new GameObject("Button2") };
         test.ButtonQQ = test.ButtonAds = new GameObject[0];
         testGo.SetActive(true);
@@ -275,9 +331,9 @@ public class SdkTests : IDisposable
         Click(test.ButtonZeusSDK[0].transform);
         Assert.True(EngineHost.RunUntil(() => EngineHost.Log.Contains("Log: WebViewObject.LoadURL: http://www.game-site.example"), 30));
         Assert.Contains("Log: Error:error!", EngineHost.Log);
-        Assert.True(EngineHost.RunUntil(() => window.GetComponentsInChildren<MessageTips>().Length == 4, 30));
-        Assert.Equal(new[] { "DeviceID:", "保存成功！", "Rememb:0", "支付失败，请联系客服！" },
-            window.GetComponentsInChildren<MessageTips>().Select(t => t.transform.Find("Window/LabelPopup").GetComponent<UILabel>().text));
+        Assert.True(EngineHost.RunUntil(() => window.GetComponentsInChildren<MessageTips>().Length == 5, 30));
+        Assert.Equal(new[] { "DeviceID:", "保存成功！", "Rememb:0", "CP-2024", "支付失败，请联系客服！" },
+            window.GetComponentsInChildren<MessageTips>().Select(TipText));
         Assert.DoesNotContain(EngineHost.Log, l => l.StartsWith("Exception"));
     }
 }

@@ -57,6 +57,8 @@ public class UIInput : MonoBehaviour
 
 public class UIToggle : MonoBehaviour
 {
+    public bool value;
+
     public delegate bool Validate(bool choice);
 }
 
