@@ -216,6 +216,19 @@ public class Fishing3DTests : IDisposable
     }
 
     [Fact]
+    public void InAMatchRoomTheServersMatchStateSettlesThePlayerWhenItsBulletsAreSpent()
+    {
+        // Bullets for one shot at the match room's cannon step (the highest, 30).
+        StartGame(s => { s.RoomType = (int)E_RoomType.mtMatch; s.MatchBullets = 30; });
+        Turret self = Turrets.GetTurret(0);
+        Wait(() => self.MatchState == 1);   // in the match
+        Fish fish = null;
+        Wait(() => (fish = OnScreen(1)) != null, 900);
+        Touch(fish.ScreenPos + new Vector3(30, 0, 0));
+        Wait(() => self.MatchState == MatchState.Settle);
+    }
+
+    [Fact]
     public void ASkillRunsItsDurationThenCoolsDownAndTheOtherPlayersLearnIt()
     {
         StartGame();

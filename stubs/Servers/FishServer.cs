@@ -189,9 +189,19 @@ namespace Servers
             }
             if (seat >= 0) answer.players.AddRange(seats.Where(s => s != null).Select(s => s.player));
             Send(client, Msg.SC_SELECT_DESK, answer);
+            if (seat >= 0) SendMatchState(client);
         }
 
-        // A hit costs the shooter the cannon step; a caught fish pays step * rate.
+        // In a match room a seated player is in the match (1: the client names only the states that stop its fire)
+        // until its match bullets are spent, then settled.
+        void SendMatchState(Seat client)
+        {
+            if (RoomType != (int)E_RoomType.mtMatch) return;
+            int state = client.player.playermatchinfo.bulletnum > 0 ? 1 : BraveRix.Fishing3D.MatchState.Settle;
+            Send(client, Msg.SC_MATCH_INFO, new SRspMatchInfo { inmatch = state });
+        }
+
+        // A hit costs the shooter the cannon step (of the coins it has); a caught fish pays step * rate.
         void Collide(Seat client, CReqBulletCollision hit)
         {
             SeatPlayer player = client.player;
@@ -200,8 +210,9 @@ namespace Servers
             int win = caught ? hit.betstep * fish.rate : 0;
             if (caught) fishes.Remove(fish);
 
-            player.tatolcoin += win - hit.betstep;
-            player.playermatchinfo.bulletnum = Math.Max(0, player.playermatchinfo.bulletnum - hit.betstep);
+            player.tatolcoin += win - Math.Min(hit.betstep, player.tatolcoin);
+            int bullets = player.playermatchinfo.bulletnum;
+            player.playermatchinfo.bulletnum = Math.Max(0, bullets - hit.betstep);
             player.playermatchinfo.countwin += win;
             Broadcast(Msg.SC_BULLET_COLLISION, new SRspBulletCollision
             {
@@ -211,6 +222,7 @@ namespace Servers
                 remainBulletNum = player.playermatchinfo.bulletnum, winCountThisMatch = player.playermatchinfo.countwin,
                 rank = 1 + seats.Count(s => s != null && s.player.playermatchinfo.countwin > player.playermatchinfo.countwin)
             }, null);
+            if (bullets > 0 && player.playermatchinfo.bulletnum == 0) SendMatchState(client);
         }
 
         // Launches one group of fish to the players in the game; fish older than their life are dropped.
