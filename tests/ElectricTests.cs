@@ -144,6 +144,7 @@ public class ElectricTests
         Assert.True(revived);
         Assert.True(player.isCompleted);
         Assert.Equal(3, player.savePointAtStar);
+        Assert.DoesNotContain(EngineHost.Log, line => line.Contains("throw ex"));
         // The music runs ahead of the player by its latency and up to the 0.1 s in which the start polls it: each tile
         // is reached when its note sounds.
         Assert.Equal(23, late.Count);

@@ -9,7 +9,7 @@ namespace BraveRix.Electric
     public class GameConfig
     {
         /// <summary>
-        /// Song progress, in percent, of the first and second star.
+        /// Song progress, in percent, of each of the three stars; the last is 100 (a completed run).
         /// </summary>
         public int[] pointStar;
         /// <summary>
