@@ -55,9 +55,9 @@ namespace Player
                 int wait = (int)((frame + 1) * 1000L / fps - clock.ElapsedMilliseconds);
                 if (wait > 0) Thread.Sleep(wait);
             }
-            EngineHost.SendApplicationQuit();
             if (hierarchy)
                 foreach (Transform t in UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null)) Print(t, "");
+            EngineHost.SendApplicationQuit();
             return 0;
         }
 

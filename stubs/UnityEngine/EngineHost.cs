@@ -31,10 +31,10 @@ namespace UnityEngine
 
         // ---- Host API ----
 
+        // The previous run quits (SendApplicationQuit), then the engine starts afresh.
         public static void Reset()
         {
-            foreach (GameObject go in s_GameObjects.ToArray())
-                if (go.transform.parent == null) DestroyGameObject(go);
+            SendApplicationQuit();
             s_GameObjects.Clear();
             s_Behaviours.Clear();
             s_Coroutines.Clear();
@@ -87,10 +87,13 @@ namespace UnityEngine
         public static void KeyUp(KeyCode key) { Input.Queue(key, false); }
         public static void Touch(Vector2 screenPosition, TouchPhase phase, int fingerId = 0) { Input.QueueTouch(screenPosition, phase, fingerId); }
 
+        // Unity's quit: OnApplicationQuit, then every object is destroyed (OnDisable, then OnDestroy).
         public static void SendApplicationQuit()
         {
             foreach (MonoBehaviour b in s_Behaviours.ToArray())
                 if (b.m_Awoken && !b.m_Destroyed) Call(b, "OnApplicationQuit");
+            foreach (GameObject go in s_GameObjects.ToArray())
+                if (go.transform.parent == null) DestroyGameObject(go);
         }
 
         // ---- Registries ----
