@@ -327,8 +327,11 @@ namespace AssetBundles
             Reset();
             string clientAssetContextFullName = Utility.GetAssetContextFileFullPath(Application.persistentDataPath, gameName, false);
             m_ClientAssetContext = Utility.ReadBsonDataFromFile<AssetBundleContext>(clientAssetContextFullName);
-            AssetMainAssetDic = m_ClientAssetContext.GetMainAssetDictAsssetNameToBundleName();
-            AssetBundleInfoDic = m_ClientAssetContext.GetDictBundleNameToBundleInfo();
+            if (m_ClientAssetContext != null)
+            {
+                AssetMainAssetDic = m_ClientAssetContext.GetMainAssetDictAsssetNameToBundleName();
+                AssetBundleInfoDic = m_ClientAssetContext.GetDictBundleNameToBundleInfo();
+            }
 
             // Init Resource
             yield return InitializeCoroutine();
@@ -742,6 +745,7 @@ namespace AssetBundles
                             string assetBundleName = errorFileName.Substring(errorFileName.LastIndexOf("/") + 1);
                             string assetName = GetAssetName(assetBundleName);
                             Debug.LogErrorFormat("[ERROR] Write file to local disk error ! assetName: {0}, assetBundleName: {1} Error message: {2}.", assetName, assetBundleName, ex.Message);
+                            m_IsDownloadError = true;
                         }
 
                         lock (m_CacheThreadLock)
