@@ -32,7 +32,7 @@ namespace BraveRix {
         void Awake() {
             // The first instance keeps itself across scenes. Later duplicates destroy their own
             // GameObject.
-            if (instance == null) {
+            if (instance == null || instance == this) {
                 instance = this;
                 appFacade = BraveRix.AppFacade.Instance as AppFacade;
                 appFacade.StartUp();
