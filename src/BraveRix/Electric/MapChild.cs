@@ -237,15 +237,19 @@ namespace BraveRix.Electric
             jumpEnd = null;
         }
 
+        static int liveTileCount = 0;
+
         void Awake()
         {
+            liveTileCount++;
         }
 
         void OnDestroy()
         {
-            // The sprite fields are static, so destroying any one tile clears the sprites for
-            // every tile. The next LoadSprites call reloads them, even for the same name.
-            Unload();
+            // The sprite fields are static, so they are cleared only when the last live tile is
+            // destroyed. The next LoadSprites call reloads them, even for the same name.
+            if (--liveTileCount <= 0)
+                Unload();
         }
 
         /// <summary>
