@@ -155,6 +155,7 @@ namespace BraveRix.Electric
         {
             isLoading = true;
             bool onLoadDone = false;
+            bool genFinished = false;
             if (notes == null || notes.Count <= 0)
             {
                 actionOnDone(false);
@@ -167,11 +168,11 @@ namespace BraveRix.Electric
             Regenarate(notes, (onDone) =>
             {
                 onLoadDone = (onDone) ? true : false;
+                genFinished = true;
             });
 
-            // If generation fails, onLoadDone stays false and this loop never ends, so isLoading
-            // stays true and the else branch below is never reached.
-            while (!onLoadDone)
+            // If generation fails, onLoadDone stays false and the else branch below reports it.
+            while (!genFinished)
                 yield return null;
             
             if (onLoadDone)
