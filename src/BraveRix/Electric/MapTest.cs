@@ -39,6 +39,11 @@ namespace BraveRix.Electric
             LoadConfig();
         }
 
+        private void OnDestroy()
+        {
+            MusicController.OnSetHandle -= OnSetHandle;
+        }
+
 
         // Update is called once per frame
         void Update()
