@@ -11,8 +11,8 @@ namespace BraveRix.Electric.MidiCS {
     public class MidiFileWriter {
         private static int tick = 0;
         /// <summary>
-        /// Last status byte written. It is static, so it carries across tracks and across calls.
-        /// Only meta and sysex events reset it.
+        /// Last status byte written. It is reset at the start of each track.
+        /// Meta and sysex events also reset it.
         /// </summary>
         private static byte running_status = 0;
         /// <summary>
@@ -28,6 +28,7 @@ namespace BraveRix.Electric.MidiCS {
                 s.WriteBE(f.TicksPerQN); //Ticks/QN
                 foreach (var t in f.Tracks) {
                     s.WriteBE(0x4D54726B); //MTrk
+                    running_status = 0;
                     // Each track is built in memory first because its chunk length must be written
                     // before its body. The 3-bytes-per-message figure only sizes the initial
                     // buffer.
