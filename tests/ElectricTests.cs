@@ -269,6 +269,24 @@ public class ElectricTests
         Assert.True(EngineHost.RunUntil(() => !MusicController.IsRealPlaying, 90));
     }
 
+    // A config without star points and with one jump rate still gives the song its steps; a song whose only note
+    // is at 0 s keeps no note, and the loading says it failed.
+    [Fact]
+    public void StepsNeedNoStarPointsAndAFailedGenerationEndsTheLoading()
+    {
+        EngineHost.Reset();
+        Config.gameConfig = new GameConfig { jumpRatePerStar = new[] { 1 } };
+        Config.curTrack = JsonUtility.FromJson<TracksConfig>(Data("TracksConfig.json")).trackList[0];
+        Config.abTesting = "A";
+        Assert.Contains(MidiToGame.MidiToStepsCode(MidiHelper.GetNotes(Song()), Config.curTrack.speed), s => s.isJump);
+
+        var map = new GameObject("Map").AddComponent<MapRegenaration>();
+        bool? built = null;
+        map.StartCoroutine(map.Loading(new List<NoteData> { new NoteData() }, ok => built = ok));
+        Assert.True(EngineHost.RunUntil(() => built != null, 100, sleepMs: 1));
+        Assert.False(built.Value);
+    }
+
     [Fact]
     public void MidiRoundTripKeepsVariableLengthDeltasAndRunningStatus()
     {

@@ -251,7 +251,7 @@ namespace BraveRix.Electric
                 {
                     curContinueRoadCount = 0;
                     minContinueForRoadChange = (validNotesWrapped[idx] < threshold * validNoteBefore) ? Config.gameConfig.jumpRatePerStar[0] :
-                        ((validNotesWrapped[idx] < threshold2 * validNoteBefore) ? Config.gameConfig.jumpRatePerStar[1] : Config.gameConfig.jumpRatePerStar[2]);
+                        ((validNotesWrapped[idx] < threshold2 * validNoteBefore) ? Config.gameConfig.jumpRatePerStar[Mathf.Min(1, Config.gameConfig.jumpRatePerStar.Length - 1)] : Config.gameConfig.jumpRatePerStar[Mathf.Min(2, Config.gameConfig.jumpRatePerStar.Length - 1)]);
                 }
                 else
                 {
@@ -287,14 +287,19 @@ namespace BraveRix.Electric
 
         /// <summary>
         /// Returns the level of the first star point that progress has not reached, or 100 past
-        /// them all. pointStar must be non-null, and minTimePerNoteLevel must be at least as long
-        /// as pointStar.
+        /// them all. Without pointStar the default star points 40 and 70 apply, and
+        /// minTimePerNoteLevel must be at least as long as the star points used.
         /// </summary>
         public static float GetTimeLevelPerStarPoint(double progress)
         {
             if (Config.gameConfig.minTimePerNoteLevel == null || Config.gameConfig.minTimePerNoteLevel.Length == 0)
             {
                 Config.gameConfig.minTimePerNoteLevel = new int[] { 50, 85, 100 };
+            }
+
+            if (Config.gameConfig.pointStar == null)
+            {
+                return progress < 40 ? Config.gameConfig.minTimePerNoteLevel[0] : (progress < 70 ? Config.gameConfig.minTimePerNoteLevel[1] : 100f);
             }
 
             for (int i = 0; i < Config.gameConfig.pointStar.Length; i++)
