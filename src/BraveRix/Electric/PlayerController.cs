@@ -713,9 +713,12 @@ namespace BraveRix.Electric
 
             if (onUpdate != null)
             {
-                luaMonitorData["process"] = process;
-                luaMonitorData["elapsedTime"] = elapsedTime;
-                luaMonitorData["totalTime"] = totalTime;
+                if (luaMonitorData != null)
+                {
+                    luaMonitorData["process"] = process;
+                    luaMonitorData["elapsedTime"] = elapsedTime;
+                    luaMonitorData["totalTime"] = totalTime;
+                }
                 onUpdate.Call();
             }
         }
@@ -777,7 +780,11 @@ namespace BraveRix.Electric
                 }
 
                 // Leaving the path only counts once the character's x scale is at most 1.
-                if (transform.GetScaleX() <= 1.0f && !onRoad) break;
+                if (!onRoad)
+                {
+                    if (transform.GetScaleX() <= 1.0f) break;
+                    yield return wait0dot05s;
+                }
             }
 
             Die();
