@@ -30,11 +30,13 @@ namespace BraveRix.Electric
         {
             allTrashes = new System.Collections.Generic.List<SpriteRenderer>();
             
-            if(size == 1)
+            if(size == 1 && trashes[0] != null)
             {
                 // For a single piece, one of the first four sprites is swapped into slot 0 while
                 // the positions stay in their slots; this needs at least four sprites.
                 int random = Random.Range(0, 4);
+                // A pooled copy keeps the pieces an earlier call destroyed; none of them is swapped in.
+                if (trashes[random] == null) random = 0;
 
                 SpriteRenderer randomTrash = trashes[random];
                 Vector3 pos1 = randomTrash.transform.localPosition;
@@ -52,6 +54,8 @@ namespace BraveRix.Electric
             int type = gameObject.name.Contains("01") ? 1 : 0;
             for (int i = 0; i < trashes.Length; i++)
             {
+                if (trashes[i] == null)
+                    continue;
                 if (i < size)
                 {
                     // The sprite's size is saved before the swap and restored after it, so the new
