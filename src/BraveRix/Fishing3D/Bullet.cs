@@ -203,7 +203,7 @@ namespace BraveRix.Fishing3D
                     bulletDirection = dir;
                 }
 
-                PoolObject.transform.up = bulletDirection;
+                PoolObject.transform.up = dir;
 			}
 		}
 
