@@ -247,6 +247,7 @@ namespace BraveRix.Fishing3D
         {
             if (fitAspect < 1)
             {
+                fitTwiceTanHalfFOV = fitTwiceTanHalfFOV * fitAspect;
                 fitAspect = 1.0f / fitAspect;
             }
         }
