@@ -174,11 +174,11 @@ namespace BraveRix.Fishing3D.View
 			float nextLocalY2 = PoolObject.transform.localPosition.y + t3Dis;
 
 
-			// The targets are multiplied by the factor, so larger amounts travel further and
+			// The offsets are multiplied by the factor, so larger amounts travel further and
 			// animate more slowly.
-			Tweener xMove = PoolObject.transform.DOLocalMoveX(nextLocalX*factor, 1f*factor);
-			Tweener yMove = PoolObject.transform.DOLocalMoveY(nextLocalY1*factor, 0.5f * factor);
-			Tweener yMove2 = PoolObject.transform.DOLocalMoveY(nextLocalY2*factor, 0.5f * factor);
+			Tweener xMove = PoolObject.transform.DOLocalMoveX(nextLocalX + t1Dis*(factor - 1f), 1f*factor);
+			Tweener yMove = PoolObject.transform.DOLocalMoveY(nextLocalY1 + t2Dis*(factor - 1f), 0.5f * factor);
+			Tweener yMove2 = PoolObject.transform.DOLocalMoveY(nextLocalY2 + t3Dis*(factor - 1f), 0.5f * factor);
 			Tweener alphaTween = DOTween.To(() => { return ScoreLable.alpha; }, value => { ScoreLable.alpha = value; }, 0.5f, 0.5f * factor);//通过DoTween来修改Alpha值
             
 			sequence.Append(xMove);
