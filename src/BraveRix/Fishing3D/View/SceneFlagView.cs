@@ -29,7 +29,10 @@ namespace BraveRix.Fishing3D.View
         /// </summary>
         public void InitFlag()
         {
-            FlagGo = GameObject.Find("LogoFlag");
+            if (FlagGo == null)
+            {
+                FlagGo = GameObject.Find("LogoFlag");
+            }
             FlagTra = FlagGo.transform;
             // roomtype 3 shows and animates the logo and 2 hides it; any other value leaves the
             // logo as it is.
