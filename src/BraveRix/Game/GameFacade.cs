@@ -19,7 +19,7 @@ namespace BraveRix.Game
         {
             get
             {
-                if (instance == null)
+                if (instance == null || !Facade.HasCore(NAME))
                 {
                     // Facade.GetInstance returns the core stored under NAME, building it with the
                     // factory only on first use. The key must stay equal to the one UnityMain
