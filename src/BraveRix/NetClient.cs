@@ -114,8 +114,8 @@ namespace BraveRix
                 isConnected = false;
 
                 // 终止线程
-                if (receiveThread != null) { receiveThread.Abort(); }
-                if (sendThread != null) { sendThread.Abort(); }
+                if (receiveThread != null && receiveThread != Thread.CurrentThread) { receiveThread.Abort(); }
+                if (sendThread != null && sendThread != Thread.CurrentThread) { sendThread.Abort(); }
 
                 if (socket.Connected)
                 {
