@@ -51,7 +51,7 @@ namespace BraveRix.UnityDemo
             // The first instance sets up the cores and persists across scenes. Any later copy, for
             // example from reloading a scene that contains one, destroys itself and never calls
             // Initialize.
-            if (instance == null)
+            if (instance == null || instance == this)
             {
                 instance = this;
                 Initialize();
@@ -90,7 +90,6 @@ namespace BraveRix.UnityDemo
             else if(Input.GetKeyDown(KeyCode.F3))
             {
                 routine = CoroutineTest();
-                StartCoroutine(routine);
                 coroutine = StartCoroutine(routine);
             }
             else if(Input.GetKeyDown(KeyCode.F4))
