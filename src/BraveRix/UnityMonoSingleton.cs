@@ -30,7 +30,7 @@ namespace BraveRix
         /// </summary>
         protected virtual void Awake()
         {
-            if (m_Instance == null)
+            if (m_Instance == null || m_Instance == this)
             {
                 Init();
                 m_Instance = this as T;
