@@ -207,7 +207,7 @@ namespace BraveRix {
                 if (callback != null) {
                     // Only loads with a callback are cached, so a repeat call without a callback
                     // reloads the texture.
-                    streamingAssetT2dDict.Add(texturePath, texture);
+                    streamingAssetT2dDict[texturePath] = texture;
                     callback(texture);
                 }
             } else {
