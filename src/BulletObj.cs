@@ -56,6 +56,8 @@ public class BulletObj : IPoolObject
         this.PoolObject.transform.position = startPosition;
         this.PoolObject.transform.up = direction;
         this.currentPositon = startPosition;
+        this.lastNormal = Vector3.zero;
+        this.isCheckTrigger = checkTrigger;
     }
 
     /// <summary>
