@@ -206,9 +206,10 @@ namespace GameCenterSDK
                 }
                 if (text.StartsWith("sex", StringComparison.Ordinal))
                 {
-                    // Convert.ToInt32 returns 0 for a null value, but non-numeric text throws
-                    // FormatException and aborts the rest of the parse.
-                    this.Sex = Convert.ToInt32(this.gatValue(text, "sex"));
+                    // A missing, empty or non-numeric value gives 0.
+                    int sexValue;
+                    int.TryParse(this.gatValue(text, "sex"), out sexValue);
+                    this.Sex = sexValue;
                 }
                 if (text.StartsWith("headimgurl", StringComparison.Ordinal))
                 {
