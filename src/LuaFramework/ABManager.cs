@@ -186,6 +186,10 @@ namespace LuaFramework
                 {
 					loadedObjectGroupDict.Add(assetName, new List<UnityEngine.Object>(objs));
                 }
+                else
+                {
+					loadedObjectGroupDict[assetName].AddRange(objs);
+                }
 
                 for (int i = 0; i < objs.Length; ++i)
                 {
