@@ -35,6 +35,10 @@ public class MErrorCode : MTokenUtils
 		{
 			return null;
 		}
+		if ( mInstance != null && mInstance != result )
+		{
+			result = mInstance;
+		}
 		result.SetParam( message );
 		return result;
 	}
@@ -46,8 +50,8 @@ public class MErrorCode : MTokenUtils
 
     void Awake()
     {
-        // Only one error panel may exist; a second copy destroys itself, and Init would still call
-        // SetParam on that destroyed instance.
+        // Only one error panel may exist; a second copy destroys itself, and Init then passes the
+        // message to the panel already open.
         if(mInstance != null)
         {
             Destroy(gameObject);
@@ -64,7 +68,10 @@ public class MErrorCode : MTokenUtils
 	{
 		// Cleared on disable rather than destroy, so a hidden panel no longer blocks a new one
 		// from registering.
-		mInstance = null;
+		if ( mInstance == this )
+		{
+			mInstance = null;
+		}
 		if ( BtnBackHome != null )
 		{
 			UIEventListener.Get( BtnBackHome.gameObject ).onClick -= OnClickEvent_BackHome;

@@ -200,6 +200,10 @@ public class SdkTests : IDisposable
             MCouponResults coupon = null;
             common.Execute_CheckCouponHandler("CP-0000", (e, c) => { error = e; coupon = c; });
             Assert.Equal("优惠券不存在", MErrorCode.Init(error).LabErrorInfo.text);
+            // A second error while the panel is open shows on that panel, which stays the only one.
+            MErrorCode.Init("CP-0001");
+            EngineHost.Step();
+            Assert.Equal("CP-0001", MErrorCode.mInstance.LabErrorInfo.text);
 
             common.Execute_CheckCouponHandler("CP-2024", (e, c) => { error = e; coupon = c; });
             Assert.Null(error);
