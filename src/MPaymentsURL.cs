@@ -106,6 +106,10 @@ public class MPaymentsURL : MSingletonBehaviour<MPaymentsURL>
     /// <returns></returns>
     IEnumerator WebViewPlugin()
     {
+        if (webViewObject != null)
+        {
+            Destroy(webViewObject);
+        }
         webViewObject = this.gameObject.AddComponent<WebViewObject>();
         webViewObject.Init(
             (msg) =>
