@@ -44,7 +44,10 @@ public class MessageWaiting : MTokenUtils
 	
 	private void OnDestroy()
 	{
-		mInstance = null;
+		if ( mInstance == this )
+		{
+			mInstance = null;
+		}
 	}
 
     #endregion
