@@ -146,7 +146,10 @@ public class MessageDialogWindow : MTokenUtils
 	
 	private void OnDestroy()
 	{
-		mInstance = null;
+		if( mInstance == this )
+		{
+			mInstance = null;
+		}
 	}
 	
 	#endregion
