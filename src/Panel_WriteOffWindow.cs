@@ -96,7 +96,10 @@ public class MWriteOffManager : MTokenUtils
 	{
 		// Cleared on disable so the confirm flow in MMainManager finds mInstance null once this
 		// panel is hidden.
-		mInstance = null;
+		if ( mInstance == this )
+		{
+			mInstance = null;
+		}
 
 		if ( BtnBackHome != null )
 		{
