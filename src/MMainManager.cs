@@ -35,7 +35,10 @@ public class MMainManager : MTokenUtils
 	
 	void OnDestroy()
 	{
-		mInstance = null;
+		if( mInstance == this )
+		{
+			mInstance = null;
+		}
 	}
 	
 	#endregion
