@@ -39,7 +39,8 @@ public class MQrcodeManager: MTokenUtils
 		RefreshDisplay ();
 	}
 	void OnDestroy(){
-		mInstance = null;
+		if (mInstance == this)
+			mInstance = null;
 	}
 	void OnDisable() {
 		if (BtnBackHome != null)
