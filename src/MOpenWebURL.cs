@@ -102,7 +102,10 @@ public class MOpenWebURL : MTokenUtils
 
     void OnDestroy()
     {
-        mInstance = null;
+        if (mInstance == this)
+        {
+            mInstance = null;
+        }
     }
 
     void OnDisable()
@@ -219,6 +222,10 @@ public class MOpenWebURL : MTokenUtils
     /// <returns></returns>
     IEnumerator WebViewPlugin()
     {
+        if (webViewObject != null)
+        {
+            Destroy(webViewObject);
+        }
         webViewObject = this.gameObject.AddComponent<WebViewObject>();
         webViewObject.Init(
             (msg) =>
