@@ -1,7 +1,9 @@
 using System;
 using System.Text;
 using UnityEngine;
+#if UNITY_EDITOR
 using UnityEditor;
+#endif
 using Object = UnityEngine.Object;
 using Thinksea.Hash;
 using System.Security.Cryptography;
