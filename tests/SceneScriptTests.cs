@@ -79,9 +79,11 @@ public class SceneScriptTests
         Press(KeyCode.F5);
         Assert.Contains(EngineHost.Log, l => l.StartsWith("Log: [DEBUG] NotificationIntTypeTest cost:"));
 
-        // Leaving the scene script tears its cores down.
+        // Leaving the scene script tears its cores down; starting it again sets them up anew.
         EngineHost.Reset();
         Assert.False(Facade.HasCore("UnityFacade"));
+        Start<UnityMain>();
+        Assert.True(Facade.HasCore("UnityFacade") && Facade.HasCore("GameFacade"));
     }
 
     [Fact]

@@ -18,7 +18,7 @@ namespace BraveRix.UnityDemo
         {
             get
             {
-                if (instance == null)
+                if (instance == null || !Facade.HasCore(NAME))
                 {
                     instance = Facade.GetInstance(NAME, () => { return new UnityFacade(NAME); });
                 }
