@@ -223,7 +223,7 @@ public class ElectricTests
         }
     }
 
-    // Job 32: the MapTest scene script's keys: Space loads the track's stage from its MIDI text asset, F11 clears
+    // The MapTest scene script's keys: Space loads the track's stage from its MIDI text asset, F11 clears
     // the map, F2/F3/F4 load, play and fade out the music.
     [Fact]
     public void MapTestKeysLoadTheStageClearItAndDriveTheMusic()

@@ -4,7 +4,7 @@ using Xunit;
 
 public class ProtocolTests
 {
-    // Job 32: the center server's messages (CustomOperation and FishNet messages go over the wire in Fishing3DTests).
+    // The center server's messages (CustomOperation and FishNet messages go over the wire in Fishing3DTests).
     [Fact]
     public void CenterMessagesRoundTrip()
     {

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Job 32: RingPointScore scores a ray hit on the archery target from 1000 (centre) down to 0 (outer ring).
+// RingPointScore scores a ray hit on the archery target from 1000 (centre) down to 0 (outer ring).
 public class RingPointScoreTests
 {
     static MeshCollider Ring(string name, float scale)

@@ -11,7 +11,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Job 32: scene scripts and demos, each started as the Player starts a scene script (a GameObject with the script,
+// Scene scripts and demos, each started as the Player starts a scene script (a GameObject with the script,
 // then frames), driven by typed keys.
 public class SceneScriptTests
 {
