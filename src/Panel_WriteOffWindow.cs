@@ -142,7 +142,7 @@ public class MWriteOffManager : MTokenUtils
 			{
 				// An existing MWebImage is reused so repeated opens replace the image instead of
 				// adding components.
-				image = ( MWebImage )MWebImage.SetImage( TexCouponIcon.gameObject, null, CouponInfo.couponinfo.icon, null, false, false );
+				image = MWebImage.SetImage( TexCouponIcon.gameObject, null, CouponInfo.couponinfo.icon, null, false, false );
 			}
 			else
 			{

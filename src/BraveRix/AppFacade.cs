@@ -23,7 +23,7 @@ namespace BraveRix {
                     return instance;
                 }
 
-                instance = Facade.GetInstance(NAME, () => new AppFacade(NAME)) as IFacade;
+                instance = Facade.GetInstance(NAME, () => new AppFacade(NAME));
                 return instance;
             }
         }

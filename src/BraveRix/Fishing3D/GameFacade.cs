@@ -125,7 +125,7 @@ namespace BraveRix.Fishing3D
         /// <summary> 游戏启动入口 </summary>
         public void StartUp()
         {
-            ((INotifier)Facade).SendNotification(Notifications.StartUp, this);
+            Facade.SendNotification(Notifications.StartUp, this);
         }
         #endregion
     }
