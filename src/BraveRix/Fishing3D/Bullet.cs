@@ -12,7 +12,7 @@ namespace BraveRix.Fishing3D
 		/// <summary>
 		/// Layer 11 holds both the fish colliders and the border colliders.
 		/// </summary>
-		private const int FishLayerMask = 1 << 11;
+		private const int FishLayerMask = 1 << Fish.FishLayer;
 
         private ObjectPoolEx NetPool;
         private bool IsSelf;

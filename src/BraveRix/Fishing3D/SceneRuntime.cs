@@ -120,7 +120,7 @@ namespace BraveRix.Fishing3D
         /// <summary>
         /// Example: 1920x1080 gives (1.5, 1.5).
         /// </summary>
-        private Vector2 uiResolutionRatio = new Vector2(Screen.width / 1280.0f, Screen.height / 720.0f);
+        private Vector2 uiResolutionRatio = new Vector2(Screen.width / Constants.DevScreenWidth, Screen.height / Constants.DevScreenHeight);
         private float uiFitRootScale = 2.0f / Screen.height;
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace BraveRix.Fishing3D
                     fitWidth = fitHeight;
                     fitHeight = tmp;
                 }
-                uiResolutionRatio = new Vector2(fitWidth / 1280.0f, fitHeight / 720.0f);
+                uiResolutionRatio = new Vector2(fitWidth / Constants.DevScreenWidth, fitHeight / Constants.DevScreenHeight);
                 uiFitRootScale = 2.0f / fitHeight;
 
                 // The setter path calls back into CorrectUIFitParams. The recursion stops only
@@ -157,7 +157,7 @@ namespace BraveRix.Fishing3D
 
             // Screens narrower than 16:9 keep the width at 1280 and grow the height. Example: 4:3
             // gives round(1280 / 1.333) = 960. Wider screens keep 720.
-            float refHeight = uiDevAspect > uiFitAspect ? Mathf.RoundToInt(1280.0f / uiFitAspect) : 720;
+            float refHeight = uiDevAspect > uiFitAspect ? Mathf.RoundToInt(Constants.DevScreenWidth / uiFitAspect) : Constants.DevScreenHeight;
             return 2.0f / refHeight;
         }
         
