@@ -297,14 +297,10 @@ namespace BraveRix.Electric
                 Config.gameConfig.minTimePerNoteLevel = new int[] { 50, 85, 100 };
             }
 
-            if (Config.gameConfig.pointStar == null)
+            int[] pointStar = Config.gameConfig.pointStar ?? new int[] { 40, 70 };
+            for (int i = 0; i < pointStar.Length; i++)
             {
-                return progress < 40 ? Config.gameConfig.minTimePerNoteLevel[0] : (progress < 70 ? Config.gameConfig.minTimePerNoteLevel[1] : 100f);
-            }
-
-            for (int i = 0; i < Config.gameConfig.pointStar.Length; i++)
-            {
-                if (progress < Config.gameConfig.pointStar[i])
+                if (progress < pointStar[i])
                 {
                     return Config.gameConfig.minTimePerNoteLevel[i];
                 }
