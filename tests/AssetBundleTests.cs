@@ -141,6 +141,11 @@ public class AssetBundleTests : IDisposable
         manager.LoadObjectAsync("Hero", false, o => hero = o);
         Assert.True(EngineHost.RunUntil(() => hero != null));
         Assert.Equal("hero", hero.name);
+        // A second load that releases its bundles when done, and a sync one, leave the first load's bundles held.
+        Object again = null;
+        manager.LoadObjectAsync("Hero", true, o => again = o);
+        Assert.True(EngineHost.RunUntil(() => again != null));
+        Assert.Equal("hero", manager.LoadMainAssetSync<GameObject>("Hero").name);
         Assert.Equal(1, manager.GetLoadedAssetBundle("hero", out error).m_ReferencedCount);
         Assert.Equal(1, manager.GetLoadedAssetBundle("shared", out error).m_ReferencedCount);
 

@@ -221,8 +221,9 @@ namespace AssetBundles
 		#region AssetBundles Unloading
 
 		/// <summary>
-		/// Releases one use of the main bundle and one use of each dependency. This mirrors the
-		/// single increment that LoadAssetBundle made for each of them.
+		/// Releases one use of the main bundle, and one use of each dependency once the main
+		/// bundle is unloaded. This mirrors LoadAssetBundle, which requests the dependencies only
+		/// on the main bundle's first load.
 		/// </summary>
 		public void UnloadAssetMainAssetBundle(string assetName)
 		{
@@ -230,7 +231,8 @@ namespace AssetBundles
 			if (AssetMainAssetDic.TryGetValue(assetName, out assetBundleName))
 			{
 				UnloadAssetBundleInternal(assetBundleName);
-                UnloadAssetDependencies(assetBundleName);
+                if (!m_LoadedAssetBundles.ContainsKey(assetBundleName))
+                    UnloadAssetDependencies(assetBundleName);
 			}
 			else
 			{
@@ -709,7 +711,7 @@ namespace AssetBundles
 
 		/// <summary>
 		/// completedAction is always called exactly once, with null on failure. With autoUnload,
-		/// the main bundle and its dependencies are released before the callback, and objects
+		/// this load's use of the main bundle is released before the callback, and objects
 		/// already loaded stay alive.
 		/// </summary>
 		protected IEnumerator LoadObjectCoroutine(string assetName, string embeddedAssetName,
@@ -1298,7 +1300,8 @@ namespace AssetBundles
         /// <summary>
         /// The synchronous counterpart of LoadAssetDependencies. It raises the count of each
         /// dependency already loaded and opens the rest from disk. A dependency that fails to open
-        /// is skipped without an error.
+        /// is skipped without an error. Dependencies already recorded for the main bundle are held
+        /// by its earlier load and are not requested again.
         /// </summary>
         protected void LoadAssetDependenciesSync(string assetName)
         {
@@ -1310,7 +1313,7 @@ namespace AssetBundles
 
             // Get dependecies from the AssetBundleManifest object..
             string assetBundleName;
-            if (AssetMainAssetDic.TryGetValue(assetName, out assetBundleName))
+            if (AssetMainAssetDic.TryGetValue(assetName, out assetBundleName) && !m_Dependencies.ContainsKey(assetBundleName))
             {
                 string[] dependencies = m_AssetABManifest.GetAllDependencies(assetBundleName);
                 if (dependencies.Length == 0)
@@ -1318,8 +1321,6 @@ namespace AssetBundles
                     return;
                 }
 
-                // Dictionary.Add throws if this main bundle already has dependencies recorded, for
-                // example from an earlier load that was never released.
                 m_Dependencies.Add(assetBundleName, dependencies);
                 for (int i = 0; i < dependencies.Length; i++)
                 {
