@@ -219,7 +219,10 @@ public class AssetBundleTests : IDisposable
             manager.LoadTextAssetResource("notice.txt", t => text = t);
             manager.LoadTextureResource("banner.png", t => texture = t);
             manager.LoadAudioClipResource("voice.wav", c => clip = c);
-            Assert.True(EngineHost.RunUntil(() => text != null && texture != null && clip != null, 300, sleepMs: 2));
+            // A file the server doesn't have ends, after its retries, with a null.
+            bool missed = false;
+            manager.LoadTextAssetResource("missing.txt", t => missed = t == null);
+            Assert.True(EngineHost.RunUntil(() => text != null && texture != null && clip != null && missed, 300, sleepMs: 2));
             Assert.Equal("welcome", text.text);
             Assert.Equal(3, texture.width);
             Assert.Equal(0.25f, clip.length);

@@ -504,8 +504,9 @@ namespace LuaFramework
                     }
 
                     // After the final failed attempt the entry is dropped so a later call may
-                    // start a new download. No callback reports the failure.
+                    // start a new download, and the finish callback gets null.
                     this.downloadingResDict.Remove(relativeUrl);
+                    if (finishAction != null) finishAction(null);
                 }
                 break;
             }
