@@ -163,6 +163,22 @@ public class LuaFrameworkTests : IDisposable
         audio.Stop(click);
         Assert.False(source.isPlaying || ding.isPlaying);
 
+        // Music whose source Update recycles while the next music loads plays that music on another source. A
+        // stopped sound shows when Update recycles: the next pass comes 31 frames later.
+        LuaHelper.RemoveAudioManager(TestGame.Name);
+        audio = LuaHelper.AddAudioManager(TestGame.Name);
+        audio.SetAudioLoadingMode(false);
+        audio.PlayMusic("Sounds", "bgm");
+        int marker = audio.PlaySound("Sounds", "bgm");
+        GameObject markerObject = audio.transform.Find(marker.ToString()).gameObject;
+        audio.Stop(marker);
+        Assert.True(EngineHost.RunUntil(() => !markerObject.activeSelf, 40));
+        EngineHost.RunUntil(() => false, 30);
+        audio.Stop(audio.GetMusicID());
+        audio.SetAudioLoadingMode(true);
+        audio.PlayMusic("Sounds", "ding");
+        Assert.True(EngineHost.RunUntil(() => audio.GetComponentsInChildren<AudioSource>().Any(s => s.isPlaying && s.clip.name == "ding"), 300, sleepMs: 2));
+
         audio.SetMusicSwitchState(false);
         Assert.False(LuaHelper.AddAudioManager("Other").GetMusicSwitchState());
     }

@@ -701,8 +701,14 @@ namespace LuaFramework
                             this.LoadAudioClipAsync(zipName, clipName, (AudioClip audioClip) =>
                             {
                                 // The callback uses whatever musicAudioSource holds when it runs.
-                                // If Update recycled the music source in the meantime, this is
-                                // null.
+                                // If Update recycled the music source in the meantime, a new
+                                // pooled source becomes the music source.
+                                if (this.musicAudioSource == null)
+                                {
+                                    var info = this.GetAudioSourceInfo(clipName);
+                                    this.musicID = info.id;
+                                    this.musicAudioSource = info.source;
+                                }
                                 this.musicAudioSource.clip = audioClip;
                                 musicAudioSource.volume = volume;
                                 musicAudioSource.pitch = pitch;
