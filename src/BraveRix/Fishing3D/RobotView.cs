@@ -70,6 +70,8 @@ namespace BraveRix.Fishing3D
             this.TurretViewDic.TryGetValue(player.seatindex, out viewInfo);
             TurretData turretData;
             this.TurretDataDic.TryGetValue(1, out turretData);
+            // A robot is never the local player, so its turret sends no notifications.
+            this.RobotIns.Init(viewInfo, this.RobotParent, false, player, turretData, null, Utility.GetRoomType());
             this.RobotIns.Attribute();
             this.RobotList.Add(this.RobotIns);
         }
